@@ -637,6 +637,7 @@ namespace TapTheFrog
                         ShowUnlock(3);
                         A3 = true;
                         UpdateFile("AchievementsLV1Item3", FrogTapOK.ToString());
+                        Global.AchievementsLV1Item3 = FrogTapOK;
                     }
             // Global.AchievementsLV1Item4 is set in memory as well as in the file, which keeps
             // this block from firing again in the session.
