@@ -1,0 +1,22 @@
+#pragma warning disable 1591
+
+namespace TapTheFrog {
+    
+    
+    public partial class App : System.Windows.Application {
+        
+        private bool _contentLoaded;
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/TapTheFrog;component/App.xaml", System.UriKind.Relative));
+        }
+    }
+}
