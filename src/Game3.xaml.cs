@@ -472,6 +472,7 @@ namespace TapTheFrog
                         ShowUnlock(3);
                         A3 = true;
                         UpdateFile("AchievementsLV3Item3", FrogTapOK.ToString());
+                        Global.AchievementsLV3Item3 = FrogTapOK;
                     }
             if (Global.AchievementsLV3Item4 == 0)
                 if (Hoanthanhnhiemvu4 == true)
@@ -1261,6 +1262,7 @@ namespace TapTheFrog
                     PlaySoundEF2("audio/tap.wav");
                     this.grdPause.Visibility = Visibility.Collapsed;
                     this.grdHelp.Visibility = Visibility.Collapsed;
+                    this.grdNum.Visibility = Visibility.Visible;
                     if (GameBegin == true)
                     {
                         _timerGame.Start();
@@ -1306,6 +1308,7 @@ namespace TapTheFrog
             Storyboard chuyenhinhanh11 = new Storyboard();
             Storyboard chuyenhinhanh12 = new Storyboard();
             MyStory = new Storyboard[] { chuyenhinhanh1, chuyenhinhanh2, chuyenhinhanh3, chuyenhinhanh4, chuyenhinhanh5, chuyenhinhanh6, chuyenhinhanh7, chuyenhinhanh8, chuyenhinhanh9, chuyenhinhanh10, chuyenhinhanh11, chuyenhinhanh12 };
+            MyStory1 = chuyenhinhanh1; MyStory2 = chuyenhinhanh2; MyStory3 = chuyenhinhanh3; MyStory4 = chuyenhinhanh4; MyStory5 = chuyenhinhanh5; MyStory6 = chuyenhinhanh6; MyStory7 = chuyenhinhanh7; MyStory8 = chuyenhinhanh8; MyStory9 = chuyenhinhanh9; MyStory10 = chuyenhinhanh10; MyStory11 = chuyenhinhanh11; MyStory12 = chuyenhinhanh12;
             this.grdNum.Visibility = Visibility.Visible;
             this.tblNumBestScore1.Text = Global.HighscoreLevel3.ToString();
             this.tblNumBestScore2.Text = Global.HighscoreLevel3.ToString();
@@ -1385,7 +1388,6 @@ namespace TapTheFrog
             _timerSpaceEch.Start();
             _timerSpaceBG.Start();
             _timerSpaceRun.Start();            
-            ReloadLevel(true);
             this.tblStar1.Text = Global.TotalStar.ToString() + "/25";
             this.tblStar2.Text = Global.TotalStar.ToString() + "/25";
 
@@ -1424,6 +1426,7 @@ namespace TapTheFrog
         private void imgMenuPause1_Tap(object sender, System.Windows.Input.GestureEventArgs e)
         {
             Vibrate();
+            this.grdNum.Visibility = Visibility.Visible;
             PlaySoundEF2("audio/tap.wav");
             this.grdPause.Visibility = Visibility.Collapsed;
             if (GameBegin == true)

@@ -1935,7 +1935,7 @@ namespace TapTheFrog
             {
                 lbxScore.UpdateLayout();
                 lbxScore.Focus();
-                lbxScore.ScrollIntoView(lbxScore.Items[-1]);
+                lbxScore.ScrollIntoView(lbxScore.Items[lbxScore.Items.Count - 1]);
             }
             catch { }
             #endregion
