@@ -684,6 +684,7 @@ namespace TapTheFrog
                 tblTimera.Text = countTimerGame.ToString("#0.00");
                 tblTimerb.Text = countTimerGame.ToString("#0.00");
                 _timerGame.Start();
+                QuayTiep();
             }
             else
             {
