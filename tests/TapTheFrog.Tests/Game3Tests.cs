@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using PhoneStandIn;
+using Xunit;
+
+namespace TapTheFrog.Tests
+{
+    /// <summary>Level 3 (tap the numbered rocks in order), reached from the menu behind the licence check.</summary>
+    public class Game3Tests : IDisposable
+    {
+        readonly string store = TestPhone.NewStore();
+        Handset phone;
+
+        public void Dispose() { Licence.Paid = false; }
+
+        /// <summary>10 stars saved (level 3 needs 8), the full version bought by the test itself, then the menu's level tap.</summary>
+        Handset Open()
+        {
+            TestPhone.Save(store, "highscorelevel1.sys", "150");
+            TestPhone.Save(store, "highscorelevel2.sys", "200");
+            Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
+            typeof(Global).TypeInitializer.Invoke(null, null);
+            Licence.Paid = true;
+            phone = Handset.Start(() => new App());
+            phone.Do("wait 2000");
+            phone.Do("tap imgEch2345");
+            phone.Do("pivot PV1 2");
+            phone.Do("tap Level3");
+            Assert.IsType<Game3>(phone.Page);
+            return phone;
+        }
+
+        string Text(string name) { return phone.Find<TextBlock>(name).Text; }
+        string Src(string name) { return "" + phone.Find<Image>(name).Source; }
+        double Clock() { return double.Parse(Text("tblTimerb"), CultureInfo.InvariantCulture); }
+        bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
+
+        /// <summary>The rocks still to tap: (slot, number), smallest first.</summary>
+        List<Tuple<int, int>> Rocks()
+        {
+            return Enumerable.Range(1, 12)
+                .Where(i => Shown("grdNumber" + i) && Shown("tblNumber" + i + "A"))
+                .Select(i => Tuple.Create(i, int.Parse(Text("tblNumber" + i + "B"))))
+                .OrderBy(r => r.Item2).ToList();
+        }
+
+        /// <summary>Taps every rock in order and waits for the next board; returns how many were tapped.</summary>
+        int ClearBoard()
+        {
+            List<Tuple<int, int>> rocks = Rocks();
+            foreach (Tuple<int, int> r in rocks) phone.Do("tap tblNumber" + r.Item1 + "A");
+            phone.Do("wait 400");
+            return rocks.Count;
+        }
+
+        int Play(int score)
+        {
+            int done = 0;
+            while (done < score) done += ClearBoard();
+            return done;
+        }
+
+        [Fact]
+        public void UnpaidTheMenuShowsTheBuyOverlayInsteadOfTheLevel()
+        {
+            TestPhone.Save(store, "highscorelevel1.sys", "150");
+            TestPhone.Save(store, "highscorelevel2.sys", "200");
+            phone = TestPhone.AtLevels(store);
+            phone.Do("tap imgEch2345");
+            phone.Do("pivot PV1 2");
+            Assert.Contains("+ grdBuy", phone.Do("tap Level3"));
+            Assert.IsType<Page1>(phone.Page);
+        }
+
+        [Fact]
+        public void RoundWrongTapRebuildsClearedBoardAddsTimeAndTheLevelsGrowFromTheFirst()
+        {
+            Open();
+            List<Tuple<int, int>> rocks = Rocks();
+            Assert.Equal(3, rocks.Count);
+            phone.Do("wait 1000");
+            Assert.Equal(20.0, Clock());
+
+            int wrong = rocks[2].Item1;
+            phone.Do("tap tblNumber" + wrong + "A");
+            Assert.EndsWith("spaceX.png", Src("imgNumber" + wrong));
+            phone.Do("wait 400");
+            Assert.Equal(3, Rocks().Count);
+            Assert.True(Clock() < 20.0, "the clock starts at the first tap");
+
+            rocks = Rocks();
+            phone.Do("tap tblNumber" + rocks[0].Item1 + "A");
+            Assert.EndsWith("spaceO.png", Src("imgNumber" + rocks[0].Item1));
+            phone.Do("tap tblNumber" + rocks[1].Item1 + "A");
+            double before = Clock();
+            phone.Do("tap tblNumber" + rocks[2].Item1 + "A");
+            phone.Do("wait 400");
+            Assert.True(Clock() > before + 2.5, "a cleared board adds time");
+
+            Assert.Equal(3, Rocks().Count);   // the second board of the game is still level 1's size
+            ClearBoard();
+            Assert.Equal(4, Rocks().Count);
+        }
+    }
+}
