@@ -105,5 +105,104 @@ namespace TapTheFrog.Tests
             ClearBoard();
             Assert.Equal(4, Rocks().Count);
         }
+        [Fact]
+        public void TimeUpOffersTheBonusClockOnceThenResultsSaveTheBestAndUnlockTheNextLevel()
+        {
+            Open();
+            Assert.Equal(30, Play(30));
+            phone.Do("wait 60000");
+            Assert.True(Shown("grdAddTimeHD"));
+            phone.Do("tap imgAddTime");
+            Assert.Equal("2", TestPhone.Read(store, "usertime.sys"));
+            Assert.Equal("5.00", Text("tblTimerb"));
+            Assert.False(Shown("grdAddTime"));
+
+            phone.Do("wait 6000");
+            Assert.False(Shown("grdAddTime"));
+            Assert.True(Shown("grdLevelComplete"));
+            phone.Do("wait 2000");
+            Assert.Equal("30", Text("tblScore2"));
+            Assert.EndsWith("z1.png", Src("imgStar2"));            // 30 reaches ansao3[1]
+            Assert.EndsWith("nensao.png", Src("imgStar3"));        // not ansao3[2] = 50
+            Assert.Equal("30", TestPhone.Read(store, "highscorelevel3.sys"));
+            Assert.Equal("30", TestPhone.Read(store, "Scorelevel3.sys"));
+            Assert.Equal("30", TestPhone.Read(store, "AchievementsLV3Item12.sys"));
+            Assert.Equal("12/25", Text("tblStar2"));
+            Assert.True(Shown("grdSubmit"));
+
+            phone.Do("tap tblCancelSubmit1");
+            phone.Do("wait 1000");
+            Assert.Equal("3", TestPhone.Read(store, "usertime.sys"));   // a new level unlocked gives a clock
+            Assert.True(phone.Find<Image>("imgNewLevelUnLock").Margin.Left > -400);
+            phone.Do("back");
+            Assert.IsType<Page1>(phone.Page);
+        }
+
+        [Fact]
+        public void WithNoClocksLeftTheOfferSaysSoAndNoThanksShowsTheResults()
+        {
+            TestPhone.Save(store, "usertime.sys", "0");
+            Open();
+            phone.Do("tap tblNumber" + Rocks()[0].Item1 + "A");
+            phone.Do("wait 25000");
+            Assert.Contains("You no longer bonus time to use!", phone.Do("tap imgAddTime"));
+            phone.Do("tap imgNoAddTime");
+            Assert.True(Shown("grdLevelComplete"));
+            phone.Do("wait 2000");
+            Assert.Equal("1", Text("tblScore2"));
+            Assert.EndsWith("nensao.png", Src("imgStar1"));
+        }
+
+        [Fact]
+        public void PauseHelpAndTheBackKeyHoldTheClockAndResumeWithTheRocksShown()
+        {
+            Open();
+            phone.Do("tap tblNumber" + Rocks()[0].Item1 + "A");
+            phone.Do("tap imgPause");
+            Assert.True(Shown("grdPause"));
+            Assert.False(Shown("grdNum"));
+            double t = Clock();
+            phone.Do("wait 1000");
+            Assert.Equal(t, Clock());
+            phone.Do("tap imgMenuPause1");
+            Assert.True(Shown("grdNum"));
+            phone.Do("wait 500");
+            Assert.True(Clock() < t);
+
+            phone.Do("tap imgHelp");
+            Assert.True(Shown("grdHelp"));
+            Assert.False(Shown("grdNum"));
+            phone.Do("back");
+            Assert.False(Shown("grdHelp"));
+            Assert.True(Shown("grdNum"));
+            Assert.IsType<Game3>(phone.Page);
+
+            phone.Do("back");
+            Assert.True(Shown("grdPause"));
+            t = Clock();
+            phone.Do("wait 500");
+            Assert.Equal(t, Clock());
+            phone.Do("back");
+            Assert.False(Shown("grdPause"));
+            phone.Do("wait 500");
+            Assert.True(Clock() < t);
+
+            phone.Do("tap imgPause");
+            phone.Do("tap imgMenuPause3");
+            Assert.IsType<Page1>(phone.Page);
+            Assert.True(Shown("grdLevel"));
+        }
+
+        [Fact]
+        public void EightyFiveRocksInOneGameEarnRibbitWarriorShownAtTheResults()
+        {
+            Open();
+            Assert.True(Play(85) >= 85);
+            Assert.Equal("Ribbit Warrior", Text("tblUnlockAchivements2"));
+            phone.Do("wait 90000");
+            phone.Do("tap imgNoAddTime");
+            phone.Do("wait 3000");
+            Assert.EndsWith("AchievementLV3Item3.png", Src("imgAchievements3"));
+        }
     }
 }
