@@ -606,6 +606,7 @@ namespace TapTheFrog
                 _timerEchKeu.Start();
                 grdMainMenu.Visibility = Visibility.Visible;
                 grdLevel.Visibility = Visibility.Collapsed;
+                grdBuy.Visibility = Visibility.Collapsed;
                 Global.Chooselevel = false;
                 BackPage = 0;
             }
@@ -2243,7 +2244,7 @@ namespace TapTheFrog
             Global.AchievementsLV5Item3 = 0;
             Global.AchievementsLV5Item4 = 0;
 
-            Global.UseClock = 5;
+            Global.UseClock = 3;
 
             // Update star
             for (int i = 0; i < 5; i++)
@@ -2587,6 +2588,7 @@ namespace TapTheFrog
         private void CheckStar()
         {
             Global.TotalStar = 0;
+            Global.Cua = 1;
             for (int i = 0; i < 5; i++)
             {
                 // HighscoreLevel1--------------------------------

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using PhoneStandIn;
 using Xunit;
 
@@ -10,6 +13,10 @@ namespace TapTheFrog.Tests
     /// <summary>Launches the game on the phone stand-in as a new process would: a fresh store unless one is given, unpaid.</summary>
     public static class TestPhone
     {
+        /// <summary>Global's values as a new process starts with them (taken before any launch).</summary>
+        private static readonly Dictionary<PropertyInfo, object> freshGlobal =
+            typeof(Global).GetProperties(BindingFlags.Public | BindingFlags.Static).ToDictionary(p => p, p => p.GetValue(null));
+
         public static string NewStore()
         {
             string dir = Path.Combine(Path.GetTempPath(), "tapthefrog-tests", Guid.NewGuid().ToString("N"));
@@ -20,7 +27,8 @@ namespace TapTheFrog.Tests
         public static Handset Launch(string store = null)
         {
             Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store ?? NewStore());
-            typeof(Global).TypeInitializer.Invoke(null, null);
+            foreach (KeyValuePair<PropertyInfo, object> v in freshGlobal)
+                v.Key.SetValue(null, v.Value is int[] ? ((int[])v.Value).Clone() : v.Value);
             Licence.Paid = false;
             return Handset.Start(() => new App());
         }
@@ -42,7 +50,7 @@ namespace TapTheFrog.Tests
         {
             Handset phone = Launch(store);
             phone.Do("wait 2000");
-            phone.Do("tap imgEch");
+            phone.Do(Global.Cua == 1 ? "tap imgEch" : Global.Cua < 6 ? "tap imgEch2345" : "tap imgQueenEye");
             return phone;
         }
     }
