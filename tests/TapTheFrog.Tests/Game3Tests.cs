@@ -22,9 +22,8 @@ namespace TapTheFrog.Tests
         {
             TestPhone.Save(store, "highscorelevel1.sys", "150");
             TestPhone.Save(store, "highscorelevel2.sys", "200");
-            Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
-            typeof(Global).TypeInitializer.Invoke(null, null);
-            Licence.Paid = true;
+            TestPhone.Launch(store).Do("quit");
+            Licence.Paid = true;   // the game bought, then started again
             phone = Handset.Start(() => new App());
             phone.Do("wait 2000");
             phone.Do("tap imgEch2345");
@@ -70,7 +69,6 @@ namespace TapTheFrog.Tests
             TestPhone.Save(store, "highscorelevel1.sys", "150");
             TestPhone.Save(store, "highscorelevel2.sys", "200");
             phone = TestPhone.AtLevels(store);
-            phone.Do("tap imgEch2345");
             phone.Do("pivot PV1 2");
             Assert.Contains("+ grdBuy", phone.Do("tap Level3"));
             Assert.IsType<Page1>(phone.Page);

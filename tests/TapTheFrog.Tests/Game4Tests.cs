@@ -28,9 +28,8 @@ namespace TapTheFrog.Tests
         void Open()
         {
             SaveTwelveStars();
-            Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
-            typeof(Global).TypeInitializer.Invoke(null, null);
-            Licence.Paid = true;
+            TestPhone.Launch(store).Do("quit");
+            Licence.Paid = true;   // the game bought, then started again
             phone = Handset.Start(() => new App());
             phone.Do("wait 2000");
             phone.Do("tap imgEch2345");
@@ -65,7 +64,6 @@ namespace TapTheFrog.Tests
         {
             SaveTwelveStars();
             phone = TestPhone.AtLevels(store);
-            phone.Do("tap imgEch2345");
             phone.Do("pivot PV1 3");
             Assert.Contains("+ grdBuy", phone.Do("tap Level4"));
             Assert.IsType<Page1>(phone.Page);
