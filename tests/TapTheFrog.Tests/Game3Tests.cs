@@ -137,18 +137,17 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void WithNoClocksLeftTheOfferSaysSoAndNoThanksShowsTheResults()
+        public void WithNoClocksLeftTheOfferSaysSoAndTheBackKeyLeavesTheLevel()
         {
             TestPhone.Save(store, "usertime.sys", "0");
             Open();
             phone.Do("tap tblNumber" + Rocks()[0].Item1 + "A");
             phone.Do("wait 25000");
             Assert.Contains("You no longer bonus time to use!", phone.Do("tap imgAddTime"));
-            phone.Do("tap imgNoAddTime");
-            Assert.True(Shown("grdLevelComplete"));
-            phone.Do("wait 2000");
-            Assert.Equal("1", Text("tblScore2"));
-            Assert.EndsWith("nensao.png", Src("imgStar1"));
+            Assert.True(Shown("grdAddTime"));
+            phone.Do("back");
+            Assert.IsType<Page1>(phone.Page);
+            Assert.Equal("0", TestPhone.Read(store, "highscorelevel3.sys"));
         }
 
         [Fact]
