@@ -97,6 +97,7 @@ namespace TapTheFrog
         {
             Global.idchude = -1;
             this.NavigationService.GoBack();
+            e.Cancel = true;
         }
 
         private void PhoneApplicationPage_Loaded_1(object sender, RoutedEventArgs e)

@@ -982,9 +982,13 @@ namespace TapTheFrog
             Global.lang = DocFile("lang");
             GetVirtualIMEI();
             ReadFileIMEI();
+            checkMasterNormalKey(31201216260708L);
+            if (reg == false) checkMasterNormalKey(11250811201313L);
             if (Global.strLocation == "")
             {
                 checkLocation();
+                GetMarketOnline();
+                GetSynTaxSMS();
             }
             // Doc file sound
             if (!ZunePlay)
