@@ -22,7 +22,7 @@ namespace ScoreServer
         public string Country = Environment.GetEnvironmentVariable("SCORESERVER_COUNTRY") ?? "Vietnam";
         public string Sms = Environment.GetEnvironmentVariable("SCORESERVER_SMS") ?? "TAPFROG~8077";
         public readonly Dictionary<string, List<string[]>> Scores = new Dictionary<string, List<string[]>>();
-        public int Requests;
+        public readonly List<string> Asked = new List<string>();
         private readonly HttpListener listener = new HttpListener();
 
         public static Server Start(int port)
@@ -60,9 +60,9 @@ namespace ScoreServer
 
         public string Answer(string rawUrl)
         {
-            Interlocked.Increment(ref Requests);
             Uri u = new Uri(new Uri("http://localhost/"), rawUrl);
             var q = HttpUtility.ParseQueryString(u.Query);
+            lock (Asked) Asked.Add(u.AbsolutePath);
             Console.WriteLine(u.Host + u.PathAndQuery);
             switch (u.AbsolutePath)
             {
