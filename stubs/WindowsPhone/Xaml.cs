@@ -135,6 +135,12 @@ namespace PhoneStandIn
                 return;
             }
             PropertyInfo p = o.GetType().GetProperty(name);
+            if (p != null && p.CanWrite && value.StartsWith("{StaticResource ") && component is FrameworkElement)
+            {
+                object r = ((FrameworkElement)component).Resources[value.Substring(16).TrimEnd('}').Trim()];
+                if (p.PropertyType.IsInstanceOfType(r)) p.SetValue(o, r);
+                return;
+            }
             if (p == null || !p.CanWrite || value.StartsWith("{")) return;
             p.SetValue(o, Convert(value, p.PropertyType));
         }
