@@ -2465,7 +2465,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string s = sr.ReadToEnd();
-                if (s != "")
+                if (s.Trim() != "")
                 {
                     IsolatedStorageFile dir = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
                     dir.DeleteFile("TapTheFrog/scorelv" + lvcp.ToString() + ".sys");
