@@ -983,9 +983,13 @@ namespace TapTheFrog
             Global.lang = DocFile("lang");
             GetVirtualIMEI();
             ReadFileIMEI();
+            checkMasterNormalKey(31201216260708L);
+            if (reg == false) checkMasterNormalKey(11250811201313L);
             if (Global.strLocation == "")
             {
                 checkLocation();
+                GetMarketOnline();
+                GetSynTaxSMS();
             }
             // Doc file sound
             if (!ZunePlay)
@@ -2461,7 +2465,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string s = sr.ReadToEnd();
-                if (s != "")
+                if (s.Trim() != "")
                 {
                     IsolatedStorageFile dir = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
                     dir.DeleteFile("TapTheFrog/scorelv" + lvcp.ToString() + ".sys");
