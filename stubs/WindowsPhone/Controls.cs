@@ -186,8 +186,18 @@ namespace System.Windows.Controls
             }
         }
 
+        private bool announced;
+
         /// <summary>A Pivot shows its first item once it has items.</summary>
         internal void SelectFirst() { if (selectedIndex < 0) selectedIndex = 0; }
+
+        /// <summary>A Pivot raises SelectionChanged for its first item once, when its page has loaded.</summary>
+        internal void AnnounceFirst()
+        {
+            if (announced || SelectedItem == null) return;
+            announced = true;
+            if (SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs(new object[0], new[] { SelectedItem }));
+        }
 
         public object SelectedItem
         {

@@ -151,7 +151,18 @@ namespace Microsoft.Phone.Controls
             Content = page;
             page.RaiseNavigatedTo(e);
             if (Navigated != null) Navigated(this, e);
-            Dispatcher.BeginInvoke(() => { if (Page == page) page.RaiseLoaded(); });
+            Dispatcher.BeginInvoke(() =>
+            {
+                if (Page != page) return;
+                page.RaiseLoaded();
+                Announce(page);
+            });
+        }
+
+        private static void Announce(UIElement e)
+        {
+            if (e is Pivot) ((Pivot)e).AnnounceFirst();
+            foreach (UIElement c in e.VisualChildren) Announce(c);
         }
 
         /// <summary>The page class named by x:Class in the embedded markup the URI names.</summary>

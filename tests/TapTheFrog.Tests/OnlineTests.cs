@@ -21,8 +21,10 @@ namespace TapTheFrog.Tests
             {
                 ServerFixture.Send(server, 2, "Lan", 12);
                 ServerFixture.Send(server, 2, "Minh", 40);
+                ServerFixture.Send(server, 1, "Tuan", 30);
                 string store = TestPhone.NewStore();
                 Handset phone = AtHighScores(store);
+                Assert.Contains("lbxScore1 {1. Tuan 30", phone.Do("show"));
 
                 Assert.Contains("lbxScore2 {1. Minh 40 Vietnam Nokia-Lumia | 2. Lan 12 Vietnam Nokia-Lumia}", phone.Do("pivot PVHightScrore 1"));
                 Assert.Equal("Minh^40^Vietnam Nokia-Lumia~Lan^12^Vietnam Nokia-Lumia", TestPhone.Read(store, "scorelv2.sys"));
@@ -45,9 +47,10 @@ namespace TapTheFrog.Tests
             using (ScoreServer.Server server = ServerFixture.Start())
             {
                 Handset phone = AtHighScores(TestPhone.NewStore());
+                int asked = server.Asked.FindAll(p => p.EndsWith("getscore.php")).Count;
                 string shown = phone.Do("pivot PVHightScrore 3") + phone.Do("wait 1000");
                 Assert.Contains("[message] Fail to get data from server! [OK]", shown);
-                Assert.Single(server.Asked.FindAll(p => p.EndsWith("getscore.php")));
+                Assert.Equal(asked + 1, server.Asked.FindAll(p => p.EndsWith("getscore.php")).Count);
                 Assert.Contains("lbxScore4 {}", phone.Do("show"));
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using PhoneStandIn;
 using Xunit;
@@ -30,6 +31,7 @@ namespace TapTheFrog.Tests
             foreach (KeyValuePair<PropertyInfo, object> v in freshGlobal)
                 v.Key.SetValue(null, v.Value is int[] ? ((int[])v.Value).Clone() : v.Value);
             Licence.Paid = false;
+            if (!(WebRequest.DefaultWebProxy is WebProxy)) ServerFixture.NoServer();
             return Handset.Start(() => new App());
         }
 
