@@ -201,5 +201,49 @@ namespace TapTheFrog.Tests
             phone.Do("wait 3000");
             Assert.EndsWith("AchievementLV3Item3.png", Src("imgAchievements3"));
         }
+
+        [Fact]
+        public void NewBestIsSentAndTheScoresListComesFromTheServer()
+        {
+            using (ScoreServer.Server server = ServerFixture.Start())
+            {
+                ServerFixture.Send(server, 3, "Lan", 90);
+                Open();
+                Play(3);
+                phone.Do("wait 30000");
+                phone.Do("tap imgNoAddTime");
+                phone.Do("wait 2000");
+                Assert.True(Shown("grdSubmit"));
+                phone.Do("type txtName Minh");
+                phone.Do("tap tblSubmitBtn1");
+                phone.Do("wait 1000");
+                Assert.False(Shown("grdSubmit"));
+                Assert.Equal("3", server.Scores["3"][1][1]);
+                Assert.StartsWith("Lan^90^Vietnam", TestPhone.Read(store, "scorelv3.sys"));
+
+                Assert.Contains("lbxScore {1. Lan 90", phone.Do("tap imgThanhTich") + phone.Do("wait 1000"));
+                Assert.Contains("2. Minh 3", phone.Do("show"));
+                phone.Do("back");
+                Assert.False(Shown("grdScores"));
+                Assert.IsType<Game3>(phone.Page);
+            }
+        }
+
+        [Fact]
+        public void WithoutTheServerSendingAndTheListShowTheConnectionError()
+        {
+            ServerFixture.NoServer();
+            Open();
+            Play(3);
+            phone.Do("wait 30000");
+            phone.Do("tap imgNoAddTime");
+            phone.Do("wait 2000");
+            phone.Do("type txtName Minh");
+            Assert.Contains("[message] Error connecting to server.", phone.Do("tap tblSubmitBtn1") + phone.Do("wait 1000"));
+            Assert.True(Shown("grdSubmit"));
+            phone.Do("back");
+            Assert.Contains("[message] Error connecting to server.", phone.Do("tap imgThanhTich") + phone.Do("wait 1000"));
+            Assert.False(phone.Ended, phone.Failure?.ToString());
+        }
     }
 }

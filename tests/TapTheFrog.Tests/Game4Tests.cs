@@ -165,5 +165,49 @@ namespace TapTheFrog.Tests
             Assert.IsType<Page1>(phone.Page);
             Assert.True(Shown("grdMainMenu"));
         }
+
+        [Fact]
+        public void NewBestIsSentAndTheScoresListComesFromTheServer()
+        {
+            using (ScoreServer.Server server = ServerFixture.Start())
+            {
+                ServerFixture.Send(server, 4, "Lan", 90);
+                Open();
+                Feed(3);
+                phone.Do("wait 30000");
+                phone.Do("tap imgNoAddTime");
+                phone.Do("wait 2000");
+                Assert.True(Shown("grdSubmit"));
+                phone.Do("type txtName Minh");
+                phone.Do("tap tblSubmitBtn1");
+                phone.Do("wait 1000");
+                Assert.False(Shown("grdSubmit"));
+                Assert.Equal("3", server.Scores["4"][1][1]);
+                Assert.StartsWith("Lan^90^Vietnam", TestPhone.Read(store, "scorelv4.sys"));
+
+                Assert.Contains("lbxScore {1. Lan ", phone.Do("tap imgThanhTich") + phone.Do("wait 1000"));
+                Assert.Contains("| 2. Minh ", phone.Do("show"));
+                phone.Do("back");
+                Assert.False(Shown("grdScores"));
+                Assert.IsType<Game4>(phone.Page);
+            }
+        }
+
+        [Fact]
+        public void WithoutTheServerSendingAndTheListShowTheConnectionError()
+        {
+            ServerFixture.NoServer();
+            Open();
+            Feed(3);
+            phone.Do("wait 30000");
+            phone.Do("tap imgNoAddTime");
+            phone.Do("wait 2000");
+            phone.Do("type txtName Minh");
+            Assert.Contains("[message] Error connecting to server.", phone.Do("tap tblSubmitBtn1") + phone.Do("wait 1000"));
+            Assert.True(Shown("grdSubmit"));
+            phone.Do("back");
+            Assert.Contains("[message] Error connecting to server.", phone.Do("tap imgThanhTich") + phone.Do("wait 1000"));
+            Assert.False(phone.Ended, phone.Failure?.ToString());
+        }
     }
 }
