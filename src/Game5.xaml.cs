@@ -2368,7 +2368,7 @@ namespace TapTheFrog
                 this.lbxScore.UpdateLayout();
                 this.lbxScore.Focus();
 
-                this.lbxScore.ScrollIntoView(this.lbxScore.Items[-1]);
+                this.lbxScore.ScrollIntoView(this.lbxScore.Items[this.lbxScore.Items.Count - 1]);
 
             }
             catch { }

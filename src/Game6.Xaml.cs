@@ -463,12 +463,13 @@ namespace TapTheFrog
 
         }
         /// <summary>
-        /// This stops and releases only the instances currently held in the three fields. When
-        /// sound is off, or a group was never played, the first null field throws, and the empty
-        /// catch skips every release after it.
+        /// This stops the page's timers, then stops and releases the instances currently held in
+        /// the three fields. When sound is off, or a group was never played, the first null field
+        /// throws, and the empty catch skips every release after it.
         /// </summary>
         void StopPage()
         {
+            _timerGame.Stop(); _timerEye1.Stop(); _timerEye2.Stop(); _timerEyeSumo1.Stop(); _timerEyeSumo2.Stop(); _timerKnockout1.Stop(); _timerKnockout2.Stop();
             try
             {
                 ambienceInstanceEF.Stop();
