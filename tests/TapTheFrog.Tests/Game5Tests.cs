@@ -1,0 +1,334 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Imaging;
+using PhoneStandIn;
+using Xunit;
+
+namespace TapTheFrog.Tests
+{
+    // Level 5 (hop the frog to the candy), reached from the menu as a player does.
+    public class Game5Tests : IDisposable
+    {
+        readonly string store = Path.Combine(Path.GetTempPath(), "g5-" + Guid.NewGuid().ToString("N"));
+        Handset phone;
+
+        // Files as Page1 reads them: best scores of levels 1-4 give 20 stars (level 5 needs 18).
+        Handset Open(bool paid = true, int best5 = 0, string clocks = null, string candiesTotal = null, string cache = null)
+        {
+            string[] best = { "150", "200", "80", "80", best5.ToString() };
+            for (int i = 0; i < 5; i++)
+                Put("highscorelevel" + (i + 1), best[i]);
+            if (clocks != null) Put("usertime", clocks);
+            if (candiesTotal != null) Put("AchievementsLV5Item12", candiesTotal);
+            if (cache != null) Put("scorelv5", cache);
+            Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
+            Licence.Paid = paid;
+            phone = Handset.Start(() => new App());
+            phone.Do("wait 2000");
+            phone.Do("tap imgEch");
+            phone.Do("pivot PV1 4");
+            phone.Do("tap Level5");
+            return phone;
+        }
+
+        public void Dispose()
+        {
+            Licence.Paid = false;
+            try { Directory.Delete(store, true); } catch { }
+        }
+
+        void Put(string name, string value)
+        {
+            Directory.CreateDirectory(Path.Combine(store, "TapTheFrog"));
+            File.WriteAllText(Path.Combine(store, "TapTheFrog", name + ".sys"), value + "\n");
+        }
+        string Stored(string name) { return File.ReadAllText(Path.Combine(store, "TapTheFrog", name + ".sys")).Trim(); }
+
+        string Do(string cmd) { return phone.Do(cmd); }
+        bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
+        string Text(string name) { return phone.Find<TextBlock>(name).Text; }
+        string Src(string name)
+        {
+            BitmapImage b = phone.Find<Image>(name).Source as BitmapImage;
+            return b == null || b.UriSource == null ? "" : b.UriSource.OriginalString;
+        }
+        Thickness At(string name) { return phone.Find<Image>(name).Margin; }
+        bool Candy(int log) { return Src("imgBanh" + log).Contains("/banh"); }
+        int[] Candies() { return Enumerable.Range(1, 12).Where(Candy).ToArray(); }
+        int Frog() { return Enumerable.Range(1, 12).Single(n => At("imgBtn" + n).Equals(At("imgEch"))); }
+
+        // One hop on the logs; true when the frog lands on candy.
+        bool Hop(int log)
+        {
+            bool candy = Candy(log);
+            Do("tap imgBtn" + log);
+            Do("wait 60");
+            return candy;
+        }
+
+        // Hops toward the nearest candy until n candies are eaten.
+        void Eat(int n)
+        {
+            for (int eaten = 0; eaten < n;)
+            {
+                int f = Frog(), fc = (f - 1) % 4, fr = (f - 1) / 4;
+                int t = Candies().OrderBy(c => Math.Max(Math.Abs((c - 1) % 4 - fc), Math.Abs((c - 1) / 4 - fr))).First();
+                int step = (fr + Math.Sign((t - 1) / 4 - fr)) * 4 + fc + Math.Sign((t - 1) % 4 - fc) + 1;
+                if (Hop(step)) eaten++;
+            }
+        }
+
+        // Lets the clock run out and waits for the bonus-clock offer.
+        void TimeUp()
+        {
+            for (int i = 0; i < 60 && !Shown("grdAddTimeHD"); i++) Do("wait 1000");
+            Assert.True(Shown("grdAddTimeHD"));
+        }
+
+        void Results()
+        {
+            Do("tap imgNoAddTime");
+            Do("wait 3000");
+            Assert.True(Shown("grdLevelComplete"));
+        }
+
+        [Fact]
+        public void Unpaid_menu_shows_the_buy_overlay_instead_of_the_page()
+        {
+            Open(paid: false);
+            Assert.IsNotType<Game5>(phone.Page);
+            Assert.True(Shown("grdBuy"));
+        }
+
+        [Fact]
+        public void Frog_hops_to_a_neighbouring_log_in_place_on_its_own_and_an_x_marks_any_other()
+        {
+            Open();
+            Assert.IsType<Game5>(phone.Page);
+            Assert.Equal(1, Frog());
+            Assert.Equal(3, Candies().Length);
+            Assert.DoesNotContain(1, Candies());
+            Do("wait 1000");
+            Assert.Equal("20.00", Text("tblTimerb"));   // the clock waits for the first tap
+            Do("tap imgBtn3");
+            Assert.True(Shown("imgX3"));
+            Assert.Equal(1, Frog());
+            Do("wait 1100");
+            Assert.False(Shown("imgX3"));
+            Hop(1);
+            Assert.Equal(1, Frog());
+            Hop(6);
+            Assert.Equal(6, Frog());
+            Hop(7);
+            Hop(3);
+            Hop(8);
+            Assert.Equal(8, Frog());
+            Do("tap imgBtn6");
+            Assert.True(Shown("imgX6"));
+            Assert.Equal(8, Frog());
+            Assert.NotEqual("20.00", Text("tblTimerb"));
+        }
+
+        [Fact]
+        public void Landing_on_candy_eats_it_and_every_third_adds_a_second_and_three_new_candies()
+        {
+            Open();
+            Eat(2);
+            Assert.Single(Candies());
+            int[] before = Candies();
+            double clock = double.Parse(Text("tblTimera"));
+            Eat(1);
+            Assert.Equal(3, Candies().Length);
+            Assert.DoesNotContain(Frog(), Candies());
+            Do("wait 150");
+            Assert.True(Shown("imgInsertTimer"));
+            Assert.True(double.Parse(Text("tblTimera")) > clock + 0.5);
+        }
+
+        [Fact]
+        public void Time_up_offers_a_bonus_clock_and_the_second_time_up_shows_results()
+        {
+            Open();
+            Hop(1);
+            Do("wait 20150");
+            Assert.True(Shown("grdTimeUp"));
+            Do("wait 800");
+            Assert.True(Shown("grdAddTimeHD"));
+            Assert.Equal("3", Text("tblAddTime2"));
+            Do("tap imgAddTime");
+            Assert.False(Shown("grdAddTime"));
+            Assert.Equal("5.00", Text("tblTimerb"));
+            Assert.Equal("2", Stored("usertime"));
+            Do("wait 5200");
+            Assert.False(Shown("grdTimeUp"));
+            Assert.True(Shown("grdLevelComplete"));
+        }
+
+        [Fact]
+        public void Without_clocks_the_bonus_offer_says_so_and_no_time_is_added()
+        {
+            Open(clocks: "0");
+            Hop(1);
+            TimeUp();
+            Assert.Contains("You no longer bonus time to use!", Do("tap imgAddTime"));
+            Assert.True(Shown("grdAddTime"));
+            Assert.Equal("0.00", Text("tblTimerb"));
+            Assert.Equal("0", Stored("usertime"));
+        }
+
+        [Fact]
+        public void Results_give_stars_against_ansao5_and_save_best_score_and_totals()
+        {
+            Open();
+            Eat(20);
+            TimeUp();
+            Results();
+            Assert.Equal("20", Text("tblScore2"));
+            Assert.EndsWith("z1.png", Src("imgStar1"));
+            Assert.EndsWith("nensao.png", Src("imgStar2"));
+            Assert.Equal("21/25", Text("tblStar2"));
+            Assert.Equal("20", Text("tblNumBestScore2"));
+            Assert.Equal("20", Stored("highscorelevel5"));
+            Assert.Equal("20", Stored("Scorelevel5"));
+            Assert.Equal("20", Stored("AchievementsLV5Item12"));
+            Assert.True(Shown("grdSubmit"));
+        }
+
+        [Fact]
+        public void A_score_below_the_best_keeps_the_best_and_asks_no_submit()
+        {
+            Open(best5: 30);
+            Eat(3);
+            TimeUp();
+            Results();
+            Assert.Equal("3", Text("tblScore2"));
+            Assert.EndsWith("nensao.png", Src("imgStar1"));
+            Assert.Equal("30", Stored("highscorelevel5"));
+            Assert.Equal("3", Stored("AchievementsLV5Item12"));
+            Assert.False(Shown("grdSubmit"));
+        }
+
+        [Fact]
+        public void Candy_frog_and_sweet_gobbler_are_announced_and_saved()
+        {
+            Open(candiesTotal: "299");
+            Eat(1);
+            Assert.True(Shown("GrdUnlockAchivements"));
+            Assert.Equal("Candy Frog", Text("tblUnlockAchivements2"));
+            Assert.Equal("300", Stored("AchievementsLV5Item12"));
+            Eat(8);
+            Do("wait 100");
+            Assert.Equal("Sweet Gobbler", Text("tblUnlockAchivements2"));
+            Assert.Equal("9", Stored("AchievementsLV5Item4"));
+            Do("tap imgUnlock");
+            Assert.False(Shown("GrdUnlockAchivements"));
+        }
+
+        [Fact]
+        public void Third_star_opens_the_last_door_and_grants_a_clock_when_submit_closes()
+        {
+            Open(best5: 40);   // 22 stars: level 6 needs 23
+            Eat(60);
+            TimeUp();
+            Results();
+            Assert.EndsWith("z1.png", Src("imgStar3"));
+            Assert.Equal("23/25", Text("tblStar2"));
+            Assert.Equal("3", Stored("usertime"));
+            Do("tap tblCancelSubmit1");
+            Assert.False(Shown("grdSubmit"));
+            Assert.Equal("4", Stored("usertime"));
+            double left = At("imgNewLevelUnLock").Left;
+            Do("wait 300");
+            Assert.True(At("imgNewLevelUnLock").Left > left);
+            Assert.Equal(6, Global.Cua);
+        }
+
+        [Fact]
+        public void Pause_and_help_hold_the_clock_and_the_pause_menu_works()
+        {
+            Open();
+            Hop(1);
+            Do("tap imgPause");
+            Assert.Contains("Countinue", Do("show"));
+            string t = Text("tblTimerb");
+            Do("wait 1000");
+            Assert.Equal(t, Text("tblTimerb"));
+            Do("tap tblPauseMenu1B");
+            Do("wait 1000");
+            Assert.NotEqual(t, Text("tblTimerb"));
+            Do("tap imgHelp");
+            Assert.Contains("Eat as much candy as you can!", Do("show"));
+            t = Text("tblTimerb");
+            Do("wait 1000");
+            Assert.Equal(t, Text("tblTimerb"));
+            Do("tap imgBgHelp");
+            Assert.False(Shown("grdHelp"));
+            Do("tap imgPause");
+            Do("tap imgMenuPause2");   // restart: clock back to 20 and waiting for a tap
+            Assert.False(Shown("grdPause"));
+            Do("wait 1000");
+            Assert.Equal("20.00", Text("tblTimerb"));
+            Do("tap imgPause");
+            Do("tap tblPauseMenu3B");
+            Assert.IsType<Page1>(phone.Page);
+            Assert.True(Shown("grdLevel"));
+            Do("pivot PV1 4");
+            Do("tap Level5");
+            Do("tap imgPause");
+            Do("tap imgMenuPause4");
+            Assert.IsType<Page1>(phone.Page);
+            Assert.True(Shown("grdMainMenu"));
+        }
+
+        [Fact]
+        public void Back_key_pauses_in_play_closes_panels_and_leaves_from_results()
+        {
+            Open(cache: "ann^50^Lumia~bob^40^HTC");
+            Hop(1);
+            Do("back");
+            Assert.True(Shown("grdPause"));
+            Do("back");
+            Assert.False(Shown("grdPause"));
+            Assert.IsType<Game5>(phone.Page);
+            Eat(1);
+            TimeUp();
+            Results();
+            Assert.True(Shown("grdSubmit"));
+            Do("back");
+            Assert.False(Shown("grdSubmit"));
+            Do("tap imgThanhTich");
+            Assert.True(Shown("grdScores"));
+            Assert.Equal(2, phone.Find<ListBox>("lbxScore").Items.Count);
+            Assert.Contains("1. ann", Do("show"));
+            Do("back");
+            Assert.False(Shown("grdScores"));
+            Assert.IsType<Game5>(phone.Page);
+            Do("back");
+            Assert.IsType<Page1>(phone.Page);
+        }
+
+        [Fact]
+        public void Back_key_at_the_bonus_offer_leaves_the_page()
+        {
+            Open();
+            Hop(1);
+            TimeUp();
+            Do("back");
+            Assert.IsType<Page1>(phone.Page);
+        }
+
+        [Fact]
+        public void Submit_without_a_name_asks_for_one()
+        {
+            Open();
+            Eat(1);
+            TimeUp();
+            Results();
+            Assert.Contains("Please enter your name!", Do("tap tblSubmitBtn1"));
+            Assert.True(Shown("grdSubmit"));
+        }
+    }
+}

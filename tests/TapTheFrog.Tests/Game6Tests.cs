@@ -1,0 +1,222 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using PhoneStandIn;
+using Xunit;
+
+namespace TapTheFrog.Tests
+{
+    // Level 6 (two-player sumo), reached from the menu as a player does.
+    public class Game6Tests : IDisposable
+    {
+        readonly string store = Path.Combine(Path.GetTempPath(), "g6-" + Guid.NewGuid().ToString("N"));
+        Handset phone;
+
+        // Best scores for levels 1-5 that give 25 stars (level 6 needs 23), as Page1 reads them.
+        Handset Open(bool paid = true)
+        {
+            Directory.CreateDirectory(Path.Combine(store, "TapTheFrog"));
+            string[] best = { "150", "200", "80", "80", "150" };
+            for (int i = 0; i < 5; i++)
+                File.WriteAllText(Path.Combine(store, "TapTheFrog", "highscorelevel" + (i + 1) + ".sys"), best[i] + "\n");
+            Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
+            Licence.Paid = paid;
+            phone = Handset.Start(() => new App());
+            phone.Do("wait 2000");
+            phone.Do("tap imgEch");
+            phone.Do("pivot PV1 5");
+            phone.Do("tap Level6");
+            return phone;
+        }
+
+        public void Dispose()
+        {
+            Licence.Paid = false;
+            try { Directory.Delete(store, true); } catch { }
+        }
+
+        string Do(string cmd) { return phone.Do(cmd); }
+        bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
+        double Left(string grid) { return phone.Find<Grid>(grid).Margin.Left; }
+        void Tap(string frog, int times) { for (int i = 0; i < times; i++) Do("tap " + frog); }
+
+        [Fact]
+        public void Unpaid_menu_shows_the_buy_overlay_instead_of_the_page()
+        {
+            Open(paid: false);
+            Assert.IsNotType<Game6>(phone.Page);
+            Assert.True(Shown("grdBuy"));
+        }
+
+        [Fact]
+        public void Early_taps_move_the_tapper_then_each_tap_pushes_both()
+        {
+            Open();
+            Assert.IsType<Game6>(phone.Page);
+            Tap("imgSumo1", 2);
+            Tap("imgSumo2", 1);
+            Assert.Equal(81 + 50, Left("grdSumo1"));
+            Assert.Equal(397 - 25, Left("grdSumo2"));
+            Tap("imgSumo2", 1);   // sum of taps is 3: from now on a tap pushes both frogs
+            Assert.Equal(81 + 25, Left("grdSumo1"));
+            Assert.Equal(397 - 50, Left("grdSumo2"));
+        }
+
+        [Fact]
+        public void Red_knocks_blue_out_and_red_wins()
+        {
+            Open();
+            Tap("imgSumo1", 8);
+            Do("wait 1000");
+            Assert.False(Shown("grdRedWins"));
+            Tap("imgSumo1", 1);
+            Do("wait 200");
+            Assert.True(Left("grdSumo2") > 397 + 150);   // slides off to the right
+            Assert.False(Shown("grdRedWins"));
+            Do("wait 1000");
+            string seen = Do("show");
+            Assert.Contains("Red wins!", seen);
+            Assert.True(Shown("grdRedWins"));
+            Assert.False(Shown("grdBlueWins"));
+            Assert.Equal(90, ((System.Windows.Media.RotateTransform)phone.Find<Grid>("grdSumo2").RenderTransform).Angle);
+        }
+
+        [Fact]
+        public void Blue_knocks_red_out_and_blue_wins()
+        {
+            Open();
+            Tap("imgSumo2", 9);
+            Do("wait 1200");
+            string seen = Do("show");
+            Assert.Contains("Blue wins!", seen);
+            Assert.True(Shown("grdBlueWins"));
+            Assert.True(Left("grdSumo1") < 81 - 150);      // slides off to the left
+            Assert.Equal(-90, ((System.Windows.Media.RotateTransform)phone.Find<Grid>("grdSumo1").RenderTransform).Angle);
+        }
+
+        [Fact]
+        public void Time_up_with_equal_taps_is_a_draw()
+        {
+            Open();
+            Tap("imgSumo1", 1);
+            Tap("imgSumo2", 1);
+            Do("wait 19500");
+            Assert.False(Shown("grdDraw"));
+            Do("wait 800");
+            string seen = Do("show");
+            Assert.Contains("Draw!", seen);
+            Assert.Equal("0.00", phone.Find<TextBlock>("tblTimerb").Text);
+            Assert.False(Shown("grdRedWins") || Shown("grdBlueWins"));
+        }
+
+        [Fact]
+        public void Time_up_gives_the_win_to_the_frog_with_more_taps()
+        {
+            Open();
+            Tap("imgSumo2", 2);
+            Tap("imgSumo1", 1);
+            Do("wait 20300");
+            Assert.True(Shown("grdBlueWins"));
+            Assert.False(Shown("grdDraw"));
+        }
+
+        [Fact]
+        public void Replay_starts_a_fresh_round_and_menu_goes_back()
+        {
+            Open();
+            Tap("imgSumo1", 9);
+            Do("wait 1200");
+            Do("tap imgReplayRed");
+            Assert.False(Shown("grdRedWins"));
+            Assert.Equal(81, Left("grdSumo1"));
+            Assert.Equal(397, Left("grdSumo2"));
+            Assert.Equal(0, ((System.Windows.Media.RotateTransform)phone.Find<Grid>("grdSumo2").RenderTransform).Angle);
+            Tap("imgSumo2", 1);
+            Assert.Equal(397 - 25, Left("grdSumo2"));
+            Do("wait 20300");
+            Do("tap imgMenuBlue");
+            Assert.IsType<Page1>(phone.Page);
+            Assert.True(Shown("grdMainMenu"));
+        }
+
+        [Fact]
+        public void Pause_stops_the_clock_continue_and_restart_resume_it()
+        {
+            Open();
+            Tap("imgSumo1", 1);
+            Do("tap imgPause");
+            string t = phone.Find<TextBlock>("tblTimerb").Text;
+            Do("wait 1000");
+            Assert.Equal(t, phone.Find<TextBlock>("tblTimerb").Text);
+            Do("tap tblPauseMenu1B");
+            Assert.False(Shown("grdPause"));
+            Do("wait 1000");
+            Assert.NotEqual(t, phone.Find<TextBlock>("tblTimerb").Text);
+            Do("tap imgPause");
+            Do("tap imgMenuPause2");
+            Assert.False(Shown("grdPause"));
+            Assert.Equal(81, Left("grdSumo1"));
+            Do("wait 20300");
+            Assert.True(Shown("grdDraw"));
+        }
+
+        [Fact]
+        public void Help_stops_the_clock_until_closed()
+        {
+            Open();
+            Tap("imgSumo2", 1);
+            Do("tap imgHelp");
+            Assert.Contains("Two player mode.", Do("show"));
+            string t = phone.Find<TextBlock>("tblTimerb").Text;
+            Do("wait 1000");
+            Assert.Equal(t, phone.Find<TextBlock>("tblTimerb").Text);
+            Do("tap imgBgHelp");
+            Assert.False(Shown("grdHelp"));
+            Do("wait 500");
+            Assert.NotEqual(t, phone.Find<TextBlock>("tblTimerb").Text);
+        }
+
+        [Fact]
+        public void Pause_choose_level_and_main_menu_leave_for_the_menu()
+        {
+            Open();
+            Do("tap imgPause");
+            Do("tap imgMenuPause3");
+            Assert.IsType<Page1>(phone.Page);
+            Assert.True(Shown("grdLevel"));
+            Do("pivot PV1 5");
+            Do("tap Level6");
+            Assert.IsType<Game6>(phone.Page);
+            Do("tap imgPause");
+            Do("tap tblPauseMenu4B");
+            Assert.IsType<Page1>(phone.Page);
+            Assert.True(Shown("grdMainMenu"));
+        }
+
+        [Fact]
+        public void Back_key_asks_and_leaves_only_on_ok()
+        {
+            Open();
+            Do("answer cancel");
+            Do("back");
+            Assert.IsType<Game6>(phone.Page);
+            Do("answer ok");
+            Do("back");
+            Assert.IsType<Page1>(phone.Page);
+        }
+
+        [Fact]
+        public void Leaving_mid_round_stops_the_page_clock()
+        {
+            Open();
+            Tap("imgSumo1", 1);
+            TextBlock clock = phone.Find<TextBlock>("tblTimerb");
+            Do("back");
+            Assert.IsType<Page1>(phone.Page);
+            string t = clock.Text;
+            Do("wait 21000");
+            Assert.Equal(t, clock.Text);
+        }
+    }
+}
