@@ -12,41 +12,32 @@ namespace TapTheFrog.Tests
     // Level 5 (hop the frog to the candy), reached from the menu as a player does.
     public class Game5Tests : IDisposable
     {
-        readonly string store = Path.Combine(Path.GetTempPath(), "g5-" + Guid.NewGuid().ToString("N"));
+        readonly string store = TestPhone.NewStore();
         Handset phone;
 
         // Files as Page1 reads them: best scores of levels 1-4 give 20 stars (level 5 needs 18).
-        Handset Open(bool paid = true, int best5 = 0, string clocks = null, string candiesTotal = null, string cache = null)
+        // Launches as TestPhone.Launch does, but the licence is the test's own call, before the start.
+        void Open(bool paid = true, int best5 = 0, string clocks = null, string candiesTotal = null, string cache = null)
         {
             string[] best = { "150", "200", "80", "80", best5.ToString() };
             for (int i = 0; i < 5; i++)
-                Put("highscorelevel" + (i + 1), best[i]);
-            if (clocks != null) Put("usertime", clocks);
-            if (candiesTotal != null) Put("AchievementsLV5Item12", candiesTotal);
-            if (cache != null) Put("scorelv5", cache);
+                TestPhone.Save(store, "highscorelevel" + (i + 1) + ".sys", best[i]);
+            if (clocks != null) TestPhone.Save(store, "usertime.sys", clocks);
+            if (candiesTotal != null) TestPhone.Save(store, "AchievementsLV5Item12.sys", candiesTotal);
+            if (cache != null) TestPhone.Save(store, "scorelv5.sys", cache);
             Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
+            typeof(Global).TypeInitializer.Invoke(null, null);
             Licence.Paid = paid;
             phone = Handset.Start(() => new App());
-            phone.Do("wait 2000");
-            phone.Do("tap imgEch");
-            phone.Do("pivot PV1 4");
-            phone.Do("tap Level5");
-            return phone;
+            Do("wait 2000");
+            Do("tap grdCap2345");
+            Do("pivot PV1 4");
+            Do("tap Level5");
         }
 
-        public void Dispose()
-        {
-            Licence.Paid = false;
-            try { Directory.Delete(store, true); } catch { }
-        }
+        public void Dispose() { Licence.Paid = false; }
 
-        void Put(string name, string value)
-        {
-            Directory.CreateDirectory(Path.Combine(store, "TapTheFrog"));
-            File.WriteAllText(Path.Combine(store, "TapTheFrog", name + ".sys"), value + "\n");
-        }
-        string Stored(string name) { return File.ReadAllText(Path.Combine(store, "TapTheFrog", name + ".sys")).Trim(); }
-
+        string Stored(string name) { return TestPhone.Read(store, name + ".sys"); }
         string Do(string cmd) { return phone.Do(cmd); }
         bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
         string Text(string name) { return phone.Find<TextBlock>(name).Text; }

@@ -10,31 +10,27 @@ namespace TapTheFrog.Tests
     // Level 6 (two-player sumo), reached from the menu as a player does.
     public class Game6Tests : IDisposable
     {
-        readonly string store = Path.Combine(Path.GetTempPath(), "g6-" + Guid.NewGuid().ToString("N"));
         Handset phone;
 
-        // Best scores for levels 1-5 that give 25 stars (level 6 needs 23), as Page1 reads them.
-        Handset Open(bool paid = true)
+        // Best scores of levels 1-5 as Page1 reads them: 25 stars (level 6 needs 23).
+        // Launches as TestPhone.Launch does, but the licence is the test's own call, before the start.
+        void Open(bool paid = true)
         {
-            Directory.CreateDirectory(Path.Combine(store, "TapTheFrog"));
+            string store = TestPhone.NewStore();
             string[] best = { "150", "200", "80", "80", "150" };
             for (int i = 0; i < 5; i++)
-                File.WriteAllText(Path.Combine(store, "TapTheFrog", "highscorelevel" + (i + 1) + ".sys"), best[i] + "\n");
+                TestPhone.Save(store, "highscorelevel" + (i + 1) + ".sys", best[i]);
             Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
+            typeof(Global).TypeInitializer.Invoke(null, null);
             Licence.Paid = paid;
             phone = Handset.Start(() => new App());
-            phone.Do("wait 2000");
-            phone.Do("tap imgEch");
-            phone.Do("pivot PV1 5");
-            phone.Do("tap Level6");
-            return phone;
+            Do("wait 2000");
+            Do("tap grdCap6");
+            Do("pivot PV1 5");
+            Do("tap Level6");
         }
 
-        public void Dispose()
-        {
-            Licence.Paid = false;
-            try { Directory.Delete(store, true); } catch { }
-        }
+        public void Dispose() { Licence.Paid = false; }
 
         string Do(string cmd) { return phone.Do(cmd); }
         bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
