@@ -606,6 +606,7 @@ namespace TapTheFrog
                 _timerEchKeu.Start();
                 grdMainMenu.Visibility = Visibility.Visible;
                 grdLevel.Visibility = Visibility.Collapsed;
+                grdBuy.Visibility = Visibility.Collapsed;
                 Global.Chooselevel = false;
                 BackPage = 0;
             }
@@ -982,9 +983,13 @@ namespace TapTheFrog
             Global.lang = DocFile("lang");
             GetVirtualIMEI();
             ReadFileIMEI();
+            checkMasterNormalKey(31201216260708L);
+            if (reg == false) checkMasterNormalKey(11250811201313L);
             if (Global.strLocation == "")
             {
                 checkLocation();
+                GetMarketOnline();
+                GetSynTaxSMS();
             }
             // Doc file sound
             if (!ZunePlay)
@@ -2243,7 +2248,7 @@ namespace TapTheFrog
             Global.AchievementsLV5Item3 = 0;
             Global.AchievementsLV5Item4 = 0;
 
-            Global.UseClock = 5;
+            Global.UseClock = 3;
 
             // Update star
             for (int i = 0; i < 5; i++)
@@ -2460,7 +2465,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string s = sr.ReadToEnd();
-                if (s != "")
+                if (s.Trim() != "")
                 {
                     IsolatedStorageFile dir = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
                     dir.DeleteFile("TapTheFrog/scorelv" + lvcp.ToString() + ".sys");
@@ -2587,6 +2592,7 @@ namespace TapTheFrog
         private void CheckStar()
         {
             Global.TotalStar = 0;
+            Global.Cua = 1;
             for (int i = 0; i < 5; i++)
             {
                 // HighscoreLevel1--------------------------------
