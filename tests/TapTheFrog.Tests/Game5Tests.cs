@@ -321,5 +321,61 @@ namespace TapTheFrog.Tests
             Assert.Contains("Please enter your name!", Do("tap tblSubmitBtn1"));
             Assert.True(Shown("grdSubmit"));
         }
+
+        // Online jobs: last, against the server stand-in (stubs/ScoreServer).
+        [Fact]
+        public void A_new_best_is_sent_online_and_the_scores_list_comes_from_the_server()
+        {
+            using (ScoreServer.Server server = ServerFixture.Start())
+            {
+                ServerFixture.Send(server, 5, "Minh", 9);
+                Open();
+                Eat(3);
+                TimeUp();
+                Results();
+                Do("type txtName Lan");
+                Do("tap tblSubmitBtn1");
+                Do("wait 1000");
+                Assert.False(phone.Ended, phone.Failure?.ToString());
+                Assert.False(Shown("grdSubmit"));
+                Assert.Equal(2, server.Asked.FindAll(p => p.EndsWith("sendscore.php")).Count);
+                Assert.StartsWith("Minh^9^", Stored("scorelv5"));
+                Assert.Contains("Lan^3^", Stored("scorelv5"));
+                Assert.Contains("lbxScore {1. Minh Vietnam Nokia-Lumia 9 | 2. Lan", Do("tap imgThanhTich"));
+                ServerFixture.Send(server, 5, "Hoa", 12);
+                Assert.Contains("lbxScore {1. Hoa Vietnam Nokia-Lumia 12 | 2. Minh", Do("tap imgReLoad") + Do("wait 1000"));
+            }
+        }
+
+        [Fact]
+        public void An_empty_cache_fetches_the_list_from_the_server()
+        {
+            using (ScoreServer.Server server = ServerFixture.Start())
+            {
+                ServerFixture.Send(server, 5, "Minh", 9);
+                Open(best5: 30);
+                Eat(1);
+                TimeUp();
+                Results();
+                Assert.Contains("lbxScore {1. Minh Vietnam Nokia-Lumia 9}", Do("tap imgThanhTich") + Do("wait 1000"));
+                Assert.Single(server.Asked.FindAll(p => p.EndsWith("getscore.php")));
+            }
+        }
+
+        [Fact]
+        public void Without_the_server_submit_and_scores_show_the_connection_error()
+        {
+            ServerFixture.NoServer();
+            Open();
+            Eat(1);
+            TimeUp();
+            Results();
+            Do("type txtName Lan");
+            Assert.Contains("[message] Error connecting to server.", Do("tap tblSubmitBtn1") + Do("wait 1000"));
+            Assert.True(Shown("grdSubmit"));
+            Do("tap tblCancelSubmit1");
+            Assert.Contains("[message] Error connecting to server.", Do("tap imgThanhTich") + Do("wait 1000"));
+            Assert.False(phone.Ended, phone.Failure?.ToString());
+        }
     }
 }
