@@ -129,7 +129,6 @@ namespace TapTheFrog.Tests
             Open();
             Eat(2);
             Assert.Single(Candies());
-            int[] before = Candies();
             double clock = double.Parse(Text("tblTimera"));
             Eat(1);
             Assert.Equal(3, Candies().Length);
