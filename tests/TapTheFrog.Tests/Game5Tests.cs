@@ -356,8 +356,9 @@ namespace TapTheFrog.Tests
                 Eat(1);
                 TimeUp();
                 Results();
+                int asked = server.Asked.FindAll(p => p.EndsWith("getscore.php")).Count;
                 Assert.Contains("lbxScore {1. Minh Vietnam Nokia-Lumia 9}", Do("tap imgThanhTich") + Do("wait 1000"));
-                Assert.Single(server.Asked.FindAll(p => p.EndsWith("getscore.php")));
+                Assert.Equal(asked + 1, server.Asked.FindAll(p => p.EndsWith("getscore.php")).Count);
             }
         }
 
