@@ -13,11 +13,7 @@ using System.Windows.Media.Animation;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework;
 using Microsoft.Phone.Tasks;
-using TapTheFrog.Airview;
 using System.Net.NetworkInformation;
-#if AD
-using Microsoft.Advertising.Mobile.UI;
-#endif
 namespace TapTheFrog
 {
     public partial class Game2 : PhoneApplicationPage

@@ -32,12 +32,6 @@ namespace TapTheFrog {
         
         private Microsoft.Xna.Framework.Audio.SoundEffectInstance ambienceInstanceEF2;
         
-        /// <summary>
-        /// This array is separate from the 32 named imgEch fields below. Any link between the two
-        /// comes from code that fills the array, not from these declarations.
-        /// </summary>
-        private System.Windows.Controls.Image[] imgEch;
-        
         private int[] VLEch;
         
         /// <summary>
@@ -425,5 +419,189 @@ namespace TapTheFrog {
         /// assigning the named fields again.
         /// </summary>
         private bool _contentLoaded;
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/TapTheFrog;component/Game2.xaml", System.UriKind.Relative));
+            this.LayoutRoot = ((System.Windows.Controls.Grid)(this.FindName("LayoutRoot")));
+            this.imgPause = ((System.Windows.Controls.Image)(this.FindName("imgPause")));
+            this.imgHelp = ((System.Windows.Controls.Image)(this.FindName("imgHelp")));
+            this.tblTimera = ((System.Windows.Controls.TextBlock)(this.FindName("tblTimera")));
+            this.tblTimerb = ((System.Windows.Controls.TextBlock)(this.FindName("tblTimerb")));
+            this.imgBgEch1 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch1")));
+            this.imgBgEch2 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch2")));
+            this.imgBgEch3 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch3")));
+            this.imgBgEch4 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch4")));
+            this.imgBgEch5 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch5")));
+            this.imgBgEch6 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch6")));
+            this.imgBgEch7 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch7")));
+            this.imgBgEch8 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch8")));
+            this.imgBgEch9 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch9")));
+            this.imgBgEch10 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch10")));
+            this.imgBgEch11 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch11")));
+            this.imgBgEch12 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch12")));
+            this.imgBgEch13 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch13")));
+            this.imgBgEch14 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch14")));
+            this.imgBgEch15 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch15")));
+            this.imgBgEch16 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch16")));
+            this.imgBgEch17 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch17")));
+            this.imgBgEch18 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch18")));
+            this.imgBgEch19 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch19")));
+            this.imgBgEch20 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch20")));
+            this.imgBgEch21 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch21")));
+            this.imgBgEch22 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch22")));
+            this.imgBgEch23 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch23")));
+            this.imgBgEch24 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch24")));
+            this.imgBgEch25 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch25")));
+            this.imgBgEch26 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch26")));
+            this.imgBgEch27 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch27")));
+            this.imgBgEch28 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch28")));
+            this.imgBgEch29 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch29")));
+            this.imgBgEch30 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch30")));
+            this.imgBgEch31 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch31")));
+            this.imgBgEch32 = ((System.Windows.Controls.Image)(this.FindName("imgBgEch32")));
+            this.imgEch1 = ((System.Windows.Controls.Image)(this.FindName("imgEch1")));
+            this.imgEch2 = ((System.Windows.Controls.Image)(this.FindName("imgEch2")));
+            this.imgEch3 = ((System.Windows.Controls.Image)(this.FindName("imgEch3")));
+            this.imgEch4 = ((System.Windows.Controls.Image)(this.FindName("imgEch4")));
+            this.imgEch5 = ((System.Windows.Controls.Image)(this.FindName("imgEch5")));
+            this.imgEch6 = ((System.Windows.Controls.Image)(this.FindName("imgEch6")));
+            this.imgEch7 = ((System.Windows.Controls.Image)(this.FindName("imgEch7")));
+            this.imgEch8 = ((System.Windows.Controls.Image)(this.FindName("imgEch8")));
+            this.imgEch9 = ((System.Windows.Controls.Image)(this.FindName("imgEch9")));
+            this.imgEch10 = ((System.Windows.Controls.Image)(this.FindName("imgEch10")));
+            this.imgEch11 = ((System.Windows.Controls.Image)(this.FindName("imgEch11")));
+            this.imgEch12 = ((System.Windows.Controls.Image)(this.FindName("imgEch12")));
+            this.imgEch13 = ((System.Windows.Controls.Image)(this.FindName("imgEch13")));
+            this.imgEch14 = ((System.Windows.Controls.Image)(this.FindName("imgEch14")));
+            this.imgEch15 = ((System.Windows.Controls.Image)(this.FindName("imgEch15")));
+            this.imgEch16 = ((System.Windows.Controls.Image)(this.FindName("imgEch16")));
+            this.imgEch17 = ((System.Windows.Controls.Image)(this.FindName("imgEch17")));
+            this.imgEch18 = ((System.Windows.Controls.Image)(this.FindName("imgEch18")));
+            this.imgEch19 = ((System.Windows.Controls.Image)(this.FindName("imgEch19")));
+            this.imgEch20 = ((System.Windows.Controls.Image)(this.FindName("imgEch20")));
+            this.imgEch21 = ((System.Windows.Controls.Image)(this.FindName("imgEch21")));
+            this.imgEch22 = ((System.Windows.Controls.Image)(this.FindName("imgEch22")));
+            this.imgEch23 = ((System.Windows.Controls.Image)(this.FindName("imgEch23")));
+            this.imgEch24 = ((System.Windows.Controls.Image)(this.FindName("imgEch24")));
+            this.imgEch25 = ((System.Windows.Controls.Image)(this.FindName("imgEch25")));
+            this.imgEch26 = ((System.Windows.Controls.Image)(this.FindName("imgEch26")));
+            this.imgEch27 = ((System.Windows.Controls.Image)(this.FindName("imgEch27")));
+            this.imgEch28 = ((System.Windows.Controls.Image)(this.FindName("imgEch28")));
+            this.imgEch29 = ((System.Windows.Controls.Image)(this.FindName("imgEch29")));
+            this.imgEch30 = ((System.Windows.Controls.Image)(this.FindName("imgEch30")));
+            this.imgEch31 = ((System.Windows.Controls.Image)(this.FindName("imgEch31")));
+            this.imgEch32 = ((System.Windows.Controls.Image)(this.FindName("imgEch32")));
+            this.imgInsertTimer = ((System.Windows.Controls.Image)(this.FindName("imgInsertTimer")));
+            this.GrdUnlockAchivements = ((System.Windows.Controls.Grid)(this.FindName("GrdUnlockAchivements")));
+            this.imgUnlockAchievements = ((System.Windows.Controls.Image)(this.FindName("imgUnlockAchievements")));
+            this.tblUnlockAchivements1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblUnlockAchivements1")));
+            this.tblUnlockAchivements2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblUnlockAchivements2")));
+            this.imgUnlock = ((System.Windows.Controls.Image)(this.FindName("imgUnlock")));
+            this.grdPause = ((System.Windows.Controls.Grid)(this.FindName("grdPause")));
+            this.imgMenuPause1 = ((System.Windows.Controls.Image)(this.FindName("imgMenuPause1")));
+            this.tblPauseMenu1A = ((System.Windows.Controls.TextBlock)(this.FindName("tblPauseMenu1A")));
+            this.tblPauseMenu1B = ((System.Windows.Controls.TextBlock)(this.FindName("tblPauseMenu1B")));
+            this.imgMenuPause2 = ((System.Windows.Controls.Image)(this.FindName("imgMenuPause2")));
+            this.tblPauseMenu2A = ((System.Windows.Controls.TextBlock)(this.FindName("tblPauseMenu2A")));
+            this.tblPauseMenu2B = ((System.Windows.Controls.TextBlock)(this.FindName("tblPauseMenu2B")));
+            this.imgMenuPause3 = ((System.Windows.Controls.Image)(this.FindName("imgMenuPause3")));
+            this.tblPauseMenu3A = ((System.Windows.Controls.TextBlock)(this.FindName("tblPauseMenu3A")));
+            this.tblPauseMenu3B = ((System.Windows.Controls.TextBlock)(this.FindName("tblPauseMenu3B")));
+            this.imgMenuPause4 = ((System.Windows.Controls.Image)(this.FindName("imgMenuPause4")));
+            this.tblPauseMenu4A = ((System.Windows.Controls.TextBlock)(this.FindName("tblPauseMenu4A")));
+            this.tblPauseMenu4B = ((System.Windows.Controls.TextBlock)(this.FindName("tblPauseMenu4B")));
+            this.grdHelp = ((System.Windows.Controls.Grid)(this.FindName("grdHelp")));
+            this.imgBgHelp = ((System.Windows.Controls.Image)(this.FindName("imgBgHelp")));
+            this.tblHelp1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblHelp1")));
+            this.tblHelp2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblHelp2")));
+            this.grdLevelComplete = ((System.Windows.Controls.Grid)(this.FindName("grdLevelComplete")));
+            this.tblComplete1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblComplete1")));
+            this.tblComplete2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblComplete2")));
+            this.tblStar1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblStar1")));
+            this.tblStar2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblStar2")));
+            this.tblTitleScore1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblTitleScore1")));
+            this.tblTitleScore2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblTitleScore2")));
+            this.tblScore1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblScore1")));
+            this.tblScore2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblScore2")));
+            this.tblNV1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNV1")));
+            this.tblNV2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNV2")));
+            this.imgStar1 = ((System.Windows.Controls.Image)(this.FindName("imgStar1")));
+            this.imgStar2 = ((System.Windows.Controls.Image)(this.FindName("imgStar2")));
+            this.imgStar3 = ((System.Windows.Controls.Image)(this.FindName("imgStar3")));
+            this.imgStar4 = ((System.Windows.Controls.Image)(this.FindName("imgStar4")));
+            this.imgStar5 = ((System.Windows.Controls.Image)(this.FindName("imgStar5")));
+            this.tblNVStar1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNVStar1")));
+            this.tblNVStar2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNVStar2")));
+            this.tblNVStar3 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNVStar3")));
+            this.tblNVStar4 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNVStar4")));
+            this.tblNVStar5 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNVStar5")));
+            this.tblBestScore1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblBestScore1")));
+            this.tblBestScore2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblBestScore2")));
+            this.tblNumBestScore1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNumBestScore1")));
+            this.tblNumBestScore2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblNumBestScore2")));
+            this.tblAchievements1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAchievements1")));
+            this.tblAchievements2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAchievements2")));
+            this.imgBGBlink = ((System.Windows.Controls.Image)(this.FindName("imgBGBlink")));
+            this.imgAchievements1 = ((System.Windows.Controls.Image)(this.FindName("imgAchievements1")));
+            this.imgAchievements2 = ((System.Windows.Controls.Image)(this.FindName("imgAchievements2")));
+            this.imgAchievements3 = ((System.Windows.Controls.Image)(this.FindName("imgAchievements3")));
+            this.imgAchievements4 = ((System.Windows.Controls.Image)(this.FindName("imgAchievements4")));
+            this.grdDetailsAchivements1 = ((System.Windows.Controls.Grid)(this.FindName("grdDetailsAchivements1")));
+            this.tblThanhTich1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblThanhTich1")));
+            this.grdDetailsAchivements2 = ((System.Windows.Controls.Grid)(this.FindName("grdDetailsAchivements2")));
+            this.tblThanhTich2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblThanhTich2")));
+            this.grdDetailsAchivements3 = ((System.Windows.Controls.Grid)(this.FindName("grdDetailsAchivements3")));
+            this.tblThanhTich3 = ((System.Windows.Controls.TextBlock)(this.FindName("tblThanhTich3")));
+            this.grdDetailsAchivements4 = ((System.Windows.Controls.Grid)(this.FindName("grdDetailsAchivements4")));
+            this.tblThanhTich4 = ((System.Windows.Controls.TextBlock)(this.FindName("tblThanhTich4")));
+            this.imgMenu = ((System.Windows.Controls.Image)(this.FindName("imgMenu")));
+            this.imgReplay = ((System.Windows.Controls.Image)(this.FindName("imgReplay")));
+            this.imgThanhTich = ((System.Windows.Controls.Image)(this.FindName("imgThanhTich")));
+            this.grdSubmit = ((System.Windows.Controls.Grid)(this.FindName("grdSubmit")));
+            this.tblSumitScore2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblSumitScore2")));
+            this.tblSumitScore1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblSumitScore1")));
+            this.imgbtnQ1 = ((System.Windows.Controls.Image)(this.FindName("imgbtnQ1")));
+            this.imgBtnQ2 = ((System.Windows.Controls.Image)(this.FindName("imgBtnQ2")));
+            this.tblSubmitBtn2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblSubmitBtn2")));
+            this.tblSubmitBtn1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblSubmitBtn1")));
+            this.tblCancelSubmit2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblCancelSubmit2")));
+            this.tblCancelSubmit1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblCancelSubmit1")));
+            this.tblName1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblName1")));
+            this.tblName2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblName2")));
+            this.txtName = ((System.Windows.Controls.TextBox)(this.FindName("txtName")));
+            this.processing2 = ((System.Windows.Controls.ProgressBar)(this.FindName("processing2")));
+            this.grdScores = ((System.Windows.Controls.Grid)(this.FindName("grdScores")));
+            this.tblTextLV1a = ((System.Windows.Controls.TextBlock)(this.FindName("tblTextLV1a")));
+            this.tblTextLV1b = ((System.Windows.Controls.TextBlock)(this.FindName("tblTextLV1b")));
+            this.lbxScore = ((System.Windows.Controls.ListBox)(this.FindName("lbxScore")));
+            this.processing = ((System.Windows.Controls.ProgressBar)(this.FindName("processing")));
+            this.imgBack = ((System.Windows.Controls.Image)(this.FindName("imgBack")));
+            this.imgReLoad = ((System.Windows.Controls.Image)(this.FindName("imgReLoad")));
+            this.imgNewLevelUnLock = ((System.Windows.Controls.Image)(this.FindName("imgNewLevelUnLock")));
+            this.Target1 = ((System.Windows.Media.PlaneProjection)(this.FindName("Target1")));
+            this.grdTimeUp = ((System.Windows.Controls.Grid)(this.FindName("grdTimeUp")));
+            this.imgTimeUp = ((System.Windows.Controls.Image)(this.FindName("imgTimeUp")));
+            this.grdAddTime = ((System.Windows.Controls.Grid)(this.FindName("grdAddTime")));
+            this.imgBGAddTime = ((System.Windows.Controls.Image)(this.FindName("imgBGAddTime")));
+            this.grdAddTimeHD = ((System.Windows.Controls.Grid)(this.FindName("grdAddTimeHD")));
+            this.imgAddTime = ((System.Windows.Controls.Image)(this.FindName("imgAddTime")));
+            this.imgNoAddTime = ((System.Windows.Controls.Image)(this.FindName("imgNoAddTime")));
+            this.tblAddTimeA1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAddTimeA1")));
+            this.tblAddTimeA2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAddTimeA2")));
+            this.tblAddTimeB1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAddTimeB1")));
+            this.tblAddTimeB2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAddTimeB2")));
+            this.tblAddTimeC1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAddTimeC1")));
+            this.tblAddTimeC2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAddTimeC2")));
+            this.tblAddTime1 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAddTime1")));
+            this.tblAddTime2 = ((System.Windows.Controls.TextBlock)(this.FindName("tblAddTime2")));
+        }
     }
 }
