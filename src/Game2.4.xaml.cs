@@ -696,6 +696,7 @@ namespace TapTheFrog
                 {
                     ShowUnlock(3);
                     A3 = true;
+                    Global.AchievementsLV2Item3 = FrogTapOK;
                     UpdateFile("AchievementsLV2Item3", FrogTapOK.ToString());
                 }
             // The fourth achievement has no session flag. Setting Global.AchievementsLV2Item4 to a

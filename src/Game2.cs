@@ -9,11 +9,183 @@ using System.Windows.Resources;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Phone.Shell;
+using System.Windows.Threading;
+using Microsoft.Devices;
 
 namespace TapTheFrog
 {
     public partial class Game2 : PhoneApplicationPage
     {
+        string[] vi_Text_Menu = new string[] { "Tiếp tục", "Chơi lại", "Chọn màn chơi", "Quay lại" };
+        string[] en_Text_Menu = new string[] { "Countinue", "Restart level", "Choose level", "Main menu" };
+        string[] vi_Text_BonusTime = new string[] { "Thêm thời gian (+5 giây)", "Dùng đồng hồ!", "Không, cảm ơn!" };
+        string[] en_Text_BonusTime = new string[] { "Bonus Time (+5 sec)", "Use Clocks!", "No, thanks!" };
+        string vi_Help = "Sơn tất cả các chú ếch cùng một màu nhanh nhất có thể!";
+        string en_Help = "Paint all the frogs one colour as fast as you can!";
+        string[] vi_Text_NhiemVu = new string[] {"Frog Painter\nSơn tổng cộng 500 chú ếch trong \"Paint the Frog\".",
+                                                 "Master Frog Popper\nSơn tổng cộng 2000 chú ếch trong \"Paint the Frog\".",
+                                                 "Quick Frog Painter\nSơn 250 chú ếch trong một trò chơi \"Paint the Frog\".",
+                                                 "Colorizer\nSơn 20 chú ếch trong 5 giây đầu tiên trong \"Paint the Frog\"."};
+        string[] en_Text_NhiemVu = new string[] {"Frog Painter\nPaint 500 frogs total in \"Paint the Frog\".",
+                                                 "Master Frog Popper\nPaint 2000 frogs total in \"Paint the Frog\".",
+                                                 "Quick Frog Painter\nPaint 250 frogs in one \"Paint the Frog\" game.",
+                                                 "Colorizer\nPaint 20 frogs in the first 5 seconds in \"Paint the Frog\"."};
+        string vi_NhiemVu = "Ếch";
+        string en_NhiemVu = "Frogs";
+        string[] vi_Text_UnlockAchievements = new string[] { "Frog Painter", "Master Frog Popper", "Quick Frog Painter", "Colorizer" };
+        string[] en_Text_UnlockAchievements = new string[] { "Frog Painter", "Master Frog Popper", "Quick Frog Painter", "Colorizer" };
+        string[] en_TextSubmit = new string[] { "Submit your best Scores", "Your name:", "Submit", "Cancel" };
+        string[] vi_TextSubmit = new string[] { "Gởi điểm cao nhất của bạn", "Tên của bạn:", "Gởi điểm", "Hủy bỏ" };
+
+        DispatcherTimer _timerNewLevelUnlock = new DispatcherTimer(), _timerShowUnlockAchivements = new DispatcherTimer(), _timerThanhTichSoConAnDuoc = new DispatcherTimer(), _timerAddTime = new DispatcherTimer();
+        DispatcherTimer _timerTimeUpShow = new DispatcherTimer(), _timerGame = new DispatcherTimer(), _timerInsertTimer = new DispatcherTimer(), _timerReloadLevel = new DispatcherTimer();
+        DispatcherTimer _timerLoadSmile = new DispatcherTimer(), _timerFrogChange1 = new DispatcherTimer(), _timerFrogChange2 = new DispatcherTimer(), _timerFrogChange3 = new DispatcherTimer();
+        DispatcherTimer _timerFrogChange4 = new DispatcherTimer(), _timerFrogChange5 = new DispatcherTimer(), _timerFrogChange6 = new DispatcherTimer(), _timerFrogChange7 = new DispatcherTimer();
+        DispatcherTimer _timerFrogChange8 = new DispatcherTimer(), _timerFrogChange9 = new DispatcherTimer(), _timerFrogChange10 = new DispatcherTimer(), _timerFrogChange11 = new DispatcherTimer();
+        DispatcherTimer _timerFrogChange12 = new DispatcherTimer(), _timerFrogChange13 = new DispatcherTimer(), _timerFrogChange14 = new DispatcherTimer(), _timerFrogChange15 = new DispatcherTimer();
+        DispatcherTimer _timerFrogChange16 = new DispatcherTimer(), _timerFrogChange17 = new DispatcherTimer(), _timerFrogChange18 = new DispatcherTimer(), _timerFrogChange19 = new DispatcherTimer();
+        DispatcherTimer _timerFrogChange20 = new DispatcherTimer(), _timerFrogChange21 = new DispatcherTimer(), _timerFrogChange22 = new DispatcherTimer(), _timerFrogChange23 = new DispatcherTimer();
+        DispatcherTimer _timerFrogChange24 = new DispatcherTimer(), _timerFrogChange25 = new DispatcherTimer(), _timerFrogChange26 = new DispatcherTimer(), _timerFrogChange27 = new DispatcherTimer();
+        DispatcherTimer _timerFrogChange28 = new DispatcherTimer(), _timerFrogChange29 = new DispatcherTimer(), _timerFrogChange30 = new DispatcherTimer(), _timerFrogChange31 = new DispatcherTimer();
+        DispatcherTimer _timerFrogChange32 = new DispatcherTimer(), _timerFrogBum1 = new DispatcherTimer(), _timerFrogBum2 = new DispatcherTimer(), _timerFrogBum3 = new DispatcherTimer();
+        DispatcherTimer _timerFrogBum4 = new DispatcherTimer(), _timerFrogBum5 = new DispatcherTimer(), _timerFrogBum6 = new DispatcherTimer(), _timerFrogBum7 = new DispatcherTimer();
+        DispatcherTimer _timerFrogBum8 = new DispatcherTimer(), _timerFrogBum9 = new DispatcherTimer(), _timerFrogBum10 = new DispatcherTimer(), _timerFrogBum11 = new DispatcherTimer();
+        DispatcherTimer _timerFrogBum12 = new DispatcherTimer(), _timerFrogBum13 = new DispatcherTimer(), _timerFrogBum14 = new DispatcherTimer(), _timerFrogBum15 = new DispatcherTimer();
+        DispatcherTimer _timerFrogBum16 = new DispatcherTimer(), _timerFrogBum17 = new DispatcherTimer(), _timerFrogBum18 = new DispatcherTimer(), _timerFrogBum19 = new DispatcherTimer();
+        DispatcherTimer _timerFrogBum20 = new DispatcherTimer(), _timerFrogBum21 = new DispatcherTimer(), _timerFrogBum22 = new DispatcherTimer(), _timerFrogBum23 = new DispatcherTimer();
+        DispatcherTimer _timerFrogBum24 = new DispatcherTimer(), _timerFrogBum25 = new DispatcherTimer(), _timerFrogBum26 = new DispatcherTimer(), _timerFrogBum27 = new DispatcherTimer();
+        DispatcherTimer _timerFrogBum28 = new DispatcherTimer(), _timerFrogBum29 = new DispatcherTimer(), _timerFrogBum30 = new DispatcherTimer(), _timerFrogBum31 = new DispatcherTimer();
+        DispatcherTimer _timerFrogBum32 = new DispatcherTimer();
+        int countFrogChange1 = 0, countFrogChange2 = 0, countFrogChange3 = 0, countFrogChange4 = 0, countFrogChange5 = 0, countFrogChange6 = 0, countFrogChange7 = 0, countFrogChange8 = 0;
+        int countFrogChange9 = 0, countFrogChange10 = 0, countFrogChange11 = 0, countFrogChange12 = 0, countFrogChange13 = 0, countFrogChange14 = 0, countFrogChange15 = 0, countFrogChange16 = 0;
+        int countFrogChange17 = 0, countFrogChange18 = 0, countFrogChange19 = 0, countFrogChange20 = 0, countFrogChange21 = 0, countFrogChange22 = 0, countFrogChange23 = 0, countFrogChange24 = 0;
+        int countFrogChange25 = 0, countFrogChange26 = 0, countFrogChange27 = 0, countFrogChange28 = 0, countFrogChange29 = 0, countFrogChange30 = 0, countFrogChange31 = 0, countFrogChange32 = 0;
+        int countFrogBum1 = 0, countFrogBum2 = 0, countFrogBum3 = 0, countFrogBum4 = 0, countFrogBum5 = 0, countFrogBum6 = 0, countFrogBum7 = 0, countFrogBum8 = 0;
+        int countFrogBum9 = 0, countFrogBum10 = 0, countFrogBum11 = 0, countFrogBum12 = 0, countFrogBum13 = 0, countFrogBum14 = 0, countFrogBum15 = 0, countFrogBum16 = 0;
+        int countFrogBum17 = 0, countFrogBum18 = 0, countFrogBum19 = 0, countFrogBum20 = 0, countFrogBum21 = 0, countFrogBum22 = 0, countFrogBum23 = 0, countFrogBum24 = 0;
+        int countFrogBum25 = 0, countFrogBum26 = 0, countFrogBum27 = 0, countFrogBum28 = 0, countFrogBum29 = 0, countFrogBum30 = 0, countFrogBum31 = 0, countFrogBum32 = 0;
+        int countNewUnLock = 0, countShowUnlockAchivements = 0, countThanhTichSoConAnDuoc = 0, countSao = 0, Sao = 0;
+        int countaddTime = 0, countTimeUpShow = 16, countInsertTimer = 0, countReload = 0;
+        int FrogTapOK = 0, Level = 0, countFrog = 0, FrogLevel = 0, Backpage = 0, U1 = 0, U3 = 0, U4 = 0;
+        double countTimerGame = 20;
+        bool ShowNewLevelUnLock = false, UseClock = false, GameBegin = false, Hoanthanhnhiemvu4 = false, A1 = false, A2 = false, A3 = false;
+        VibrateController vc = VibrateController.Default;
+        string DataScore = "";
+        // Colour ids 1-4 as GetFileNameColor maps them; two are drawn for each board.
+        int[] mangmau = { 1, 2, 3, 4 };
+        int m_Mau1 = 0, m_Mau2 = 0, m_Somau1 = 0, m_Somau2 = 0;
+        // Board layouts: tiles of the 8 x 4 board (1-32) shown on each level; 12, 13, 20 and 21 are
+        // the centre tiles whose first tap starts the clock.
+        int[] xam;
+        int[] numberLV1 = { 12, 13, 20, 21 };
+        int[] numberLV2 = { 3, 6, 12, 13, 20, 21, 27, 30 };
+        int[] numberLV3 = { 10, 12, 13, 15, 18, 20, 21, 23 };
+        int[] numberLV4 = { 2, 7, 9, 12, 13, 16, 17, 20, 21, 24, 26, 31 };
+        int[] numberLV5 = { 1, 8, 9, 12, 13, 16, 17, 20, 21, 24, 25, 32 };
+        int[] numberLV6 = { 1, 8, 11, 12, 13, 14, 19, 20, 21, 22, 25, 32 };
+        int[] numberLV7 = { 3, 4, 5, 6, 11, 12, 13, 14, 19, 20, 21, 22, 27, 28, 29, 30 };
+        int[] numberLV8 = { 3, 4, 5, 6, 10, 12, 13, 15, 18, 20, 21, 23, 27, 28, 29, 30 };
+        int[] numberLV9 = { 2, 3, 6, 7, 10, 12, 13, 15, 18, 20, 21, 23, 26, 27, 30, 31 };
+        int[] numberLV10 = { 1, 2, 7, 8, 9, 10, 12, 13, 15, 16, 17, 18, 20, 21, 23, 24, 25, 26, 31, 32 };
+        int[] numberLV11 = { 1, 2, 7, 8, 9, 11, 12, 13, 14, 16, 17, 19, 20, 21, 22, 24, 25, 26, 31, 32 };
+        int[] numberLV12 = { 1, 4, 5, 8, 9, 11, 12, 13, 14, 16, 17, 19, 20, 21, 22, 24, 25, 28, 29, 32 };
+        int[] numberLV13 = { 1, 3, 4, 5, 6, 8, 10, 11, 12, 13, 14, 15, 18, 19, 20, 21, 22, 23, 25, 27, 28, 29, 30, 32 };
+        int[] numberLV14 = { 2, 3, 4, 5, 6, 7, 10, 11, 12, 13, 14, 15, 18, 19, 20, 21, 22, 23, 26, 27, 28, 29, 30, 31 };
+        int[] numberLV15 = { 2, 3, 4, 5, 6, 7, 9, 10, 12, 13, 15, 16, 17, 18, 20, 21, 23, 24, 26, 27, 28, 29, 30, 31 };
+        int[] numberLV16 = { 1, 2, 3, 6, 7, 8, 9, 10, 12, 13, 15, 16, 17, 18, 20, 21, 23, 24, 25, 26, 27, 30, 31, 32 };
+        int[] numberLV17 = { 1, 2, 4, 5, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 28, 29, 31, 32 };
+        int[] numberLV18 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11, 12, 13, 14, 16, 17, 19, 20, 21, 22, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV19 = { 1, 3, 4, 5, 6, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 27, 28, 29, 30, 32 };
+        int[] numberLV20 = { 1, 2, 3, 4, 5, 6, 7, 8, 10, 11, 12, 13, 14, 15, 18, 19, 20, 21, 22, 23, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV21 = { 2, 3, 4, 5, 6, 7, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 26, 27, 28, 29, 30, 31 };
+        int[] numberLV22 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV23 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV24 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV25 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV26 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV27 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV28 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+        int[] numberLV29 = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+
+        public Game2()
+        {
+            InitializeComponent();
+
+            _timerNewLevelUnlock.Tick += new EventHandler(_timerNewLevelUnlock_Tick); _timerNewLevelUnlock.Interval = TimeSpan.FromMilliseconds(30);
+            _timerShowUnlockAchivements.Tick += new EventHandler(_timerShowUnlockAchivements_Tick); _timerShowUnlockAchivements.Interval = TimeSpan.FromSeconds(1);
+            _timerThanhTichSoConAnDuoc.Tick += new EventHandler(_timerThanhTichSoConAnDuoc_Tick); _timerThanhTichSoConAnDuoc.Interval = TimeSpan.FromMilliseconds(20);
+            _timerAddTime.Tick += new EventHandler(_timerAddTime_Tick); _timerAddTime.Interval = TimeSpan.FromMilliseconds(30);
+            _timerTimeUpShow.Tick += new EventHandler(_timerTimeUpShow_Tick); _timerTimeUpShow.Interval = TimeSpan.FromMilliseconds(30);
+            _timerGame.Tick += new EventHandler(_timerGame_Tick); _timerGame.Interval = TimeSpan.FromMilliseconds(110);
+            _timerInsertTimer.Tick += new EventHandler(_timerInsertTimer_Tick); _timerInsertTimer.Interval = TimeSpan.FromMilliseconds(30);
+            _timerReloadLevel.Tick += new EventHandler(_timerReloadLevel_Tick); _timerReloadLevel.Interval = TimeSpan.FromMilliseconds(50);
+            _timerLoadSmile.Tick += new EventHandler(_timerLoadSmile_Tick); _timerLoadSmile.Interval = TimeSpan.FromMilliseconds(500);
+            _timerFrogChange1.Tick += new EventHandler(_timerFrogChange1_Tick); _timerFrogChange1.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange2.Tick += new EventHandler(_timerFrogChange2_Tick); _timerFrogChange2.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange3.Tick += new EventHandler(_timerFrogChange3_Tick); _timerFrogChange3.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange4.Tick += new EventHandler(_timerFrogChange4_Tick); _timerFrogChange4.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange5.Tick += new EventHandler(_timerFrogChange5_Tick); _timerFrogChange5.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange6.Tick += new EventHandler(_timerFrogChange6_Tick); _timerFrogChange6.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange7.Tick += new EventHandler(_timerFrogChange7_Tick); _timerFrogChange7.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange8.Tick += new EventHandler(_timerFrogChange8_Tick); _timerFrogChange8.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange9.Tick += new EventHandler(_timerFrogChange9_Tick); _timerFrogChange9.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange10.Tick += new EventHandler(_timerFrogChange10_Tick); _timerFrogChange10.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange11.Tick += new EventHandler(_timerFrogChange11_Tick); _timerFrogChange11.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange12.Tick += new EventHandler(_timerFrogChange12_Tick); _timerFrogChange12.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange13.Tick += new EventHandler(_timerFrogChange13_Tick); _timerFrogChange13.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange14.Tick += new EventHandler(_timerFrogChange14_Tick); _timerFrogChange14.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange15.Tick += new EventHandler(_timerFrogChange15_Tick); _timerFrogChange15.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange16.Tick += new EventHandler(_timerFrogChange16_Tick); _timerFrogChange16.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange17.Tick += new EventHandler(_timerFrogChange17_Tick); _timerFrogChange17.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange18.Tick += new EventHandler(_timerFrogChange18_Tick); _timerFrogChange18.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange19.Tick += new EventHandler(_timerFrogChange19_Tick); _timerFrogChange19.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange20.Tick += new EventHandler(_timerFrogChange20_Tick); _timerFrogChange20.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange21.Tick += new EventHandler(_timerFrogChange21_Tick); _timerFrogChange21.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange22.Tick += new EventHandler(_timerFrogChange22_Tick); _timerFrogChange22.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange23.Tick += new EventHandler(_timerFrogChange23_Tick); _timerFrogChange23.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange24.Tick += new EventHandler(_timerFrogChange24_Tick); _timerFrogChange24.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange25.Tick += new EventHandler(_timerFrogChange25_Tick); _timerFrogChange25.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange26.Tick += new EventHandler(_timerFrogChange26_Tick); _timerFrogChange26.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange27.Tick += new EventHandler(_timerFrogChange27_Tick); _timerFrogChange27.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange28.Tick += new EventHandler(_timerFrogChange28_Tick); _timerFrogChange28.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange29.Tick += new EventHandler(_timerFrogChange29_Tick); _timerFrogChange29.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange30.Tick += new EventHandler(_timerFrogChange30_Tick); _timerFrogChange30.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange31.Tick += new EventHandler(_timerFrogChange31_Tick); _timerFrogChange31.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogChange32.Tick += new EventHandler(_timerFrogChange32_Tick); _timerFrogChange32.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum1.Tick += new EventHandler(_timerFrogBum1_Tick); _timerFrogBum1.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum2.Tick += new EventHandler(_timerFrogBum2_Tick); _timerFrogBum2.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum3.Tick += new EventHandler(_timerFrogBum3_Tick); _timerFrogBum3.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum4.Tick += new EventHandler(_timerFrogBum4_Tick); _timerFrogBum4.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum5.Tick += new EventHandler(_timerFrogBum5_Tick); _timerFrogBum5.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum6.Tick += new EventHandler(_timerFrogBum6_Tick); _timerFrogBum6.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum7.Tick += new EventHandler(_timerFrogBum7_Tick); _timerFrogBum7.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum8.Tick += new EventHandler(_timerFrogBum8_Tick); _timerFrogBum8.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum9.Tick += new EventHandler(_timerFrogBum9_Tick); _timerFrogBum9.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum10.Tick += new EventHandler(_timerFrogBum10_Tick); _timerFrogBum10.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum11.Tick += new EventHandler(_timerFrogBum11_Tick); _timerFrogBum11.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum12.Tick += new EventHandler(_timerFrogBum12_Tick); _timerFrogBum12.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum13.Tick += new EventHandler(_timerFrogBum13_Tick); _timerFrogBum13.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum14.Tick += new EventHandler(_timerFrogBum14_Tick); _timerFrogBum14.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum15.Tick += new EventHandler(_timerFrogBum15_Tick); _timerFrogBum15.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum16.Tick += new EventHandler(_timerFrogBum16_Tick); _timerFrogBum16.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum17.Tick += new EventHandler(_timerFrogBum17_Tick); _timerFrogBum17.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum18.Tick += new EventHandler(_timerFrogBum18_Tick); _timerFrogBum18.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum19.Tick += new EventHandler(_timerFrogBum19_Tick); _timerFrogBum19.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum20.Tick += new EventHandler(_timerFrogBum20_Tick); _timerFrogBum20.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum21.Tick += new EventHandler(_timerFrogBum21_Tick); _timerFrogBum21.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum22.Tick += new EventHandler(_timerFrogBum22_Tick); _timerFrogBum22.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum23.Tick += new EventHandler(_timerFrogBum23_Tick); _timerFrogBum23.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum24.Tick += new EventHandler(_timerFrogBum24_Tick); _timerFrogBum24.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum25.Tick += new EventHandler(_timerFrogBum25_Tick); _timerFrogBum25.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum26.Tick += new EventHandler(_timerFrogBum26_Tick); _timerFrogBum26.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum27.Tick += new EventHandler(_timerFrogBum27_Tick); _timerFrogBum27.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum28.Tick += new EventHandler(_timerFrogBum28_Tick); _timerFrogBum28.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum29.Tick += new EventHandler(_timerFrogBum29_Tick); _timerFrogBum29.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum30.Tick += new EventHandler(_timerFrogBum30_Tick); _timerFrogBum30.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum31.Tick += new EventHandler(_timerFrogBum31_Tick); _timerFrogBum31.Interval = TimeSpan.FromMilliseconds(20);
+            _timerFrogBum32.Tick += new EventHandler(_timerFrogBum32_Tick); _timerFrogBum32.Interval = TimeSpan.FromMilliseconds(20);
+        }
+
         /// <summary>
         /// Steps tile 24 through its colour-change frames. The counter is raised before the check,
         /// so ticks 1 to 20 show frames 1 to 20. Tick 21 stops the timer and rests the tile on
