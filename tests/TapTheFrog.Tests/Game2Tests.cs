@@ -1,0 +1,284 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows;
+using System.Windows.Controls;
+using PhoneStandIn;
+using Xunit;
+
+namespace TapTheFrog.Tests
+{
+    /// <summary>Level 2, "Paint the Frog": opened from the menu with 4 stars (a level-1 best of 100), played by tapping.</summary>
+    public class Game2Tests
+    {
+        private readonly string store = TestPhone.NewStore();
+        private Handset p;
+
+        private void Open(string best2 = null)
+        {
+            TestPhone.Save(store, "highscorelevel1.sys", "100");
+            if (best2 != null) TestPhone.Save(store, "highscorelevel2.sys", best2);
+            p = TestPhone.Launch(store);
+            p.Do("wait 2000");
+            p.Do("tap imgEch2345");
+            Level2();
+        }
+
+        private void Level2()
+        {
+            p.Do("pivot PV1 1");
+            p.Do("tap Level2");
+            Assert.IsType<Game2>(p.Page);
+        }
+
+        private bool Shown(string name) { return p.Find<UIElement>(name).Visibility == Visibility.Visible; }
+        private string Text(string name) { return p.Find<TextBlock>(name).Text; }
+        private double Clock() { return double.Parse(Text("tblTimerb")); }
+        private string Picture(string name) { return Path.GetFileName(p.Find<Image>(name).Source.ToString()); }
+        private int[] Frogs() { return Enumerable.Range(1, 32).Where(i => Shown("imgEch" + i)).ToArray(); }
+        private char Colour(int i) { return Picture("imgEch" + i)[0]; }
+
+        /// <summary>Paints the board one colour: taps every frog showing a centre frog's colour, centre first.</summary>
+        private void Solve()
+        {
+            int[] frogs = Frogs();
+            int centre = frogs.First(i => i == 12 || i == 13 || i == 20 || i == 21);
+            char c = Colour(centre);
+            foreach (int i in frogs.Where(i => Colour(i) == c).OrderBy(i => i != centre).ToList())
+                Assert.DoesNotContain("no visible", p.Do("tap imgEch" + i));
+        }
+
+        [Fact]
+        public void RoundWaitsForACentreTapSwapsColoursAndAddsTimeAndTheNextLayoutWhenOneColour()
+        {
+            Open();
+            Assert.Equal(new[] { 12, 13, 20, 21 }, Frogs());
+            p.Do("wait 1000");
+            Assert.Equal("20.00", Text("tblTimerb"));
+
+            var big = Frogs().GroupBy(Colour).OrderByDescending(g => g.Count()).First();
+            int frog = big.First();
+            p.Do("tap imgEch" + frog);
+            p.Do("wait 200");
+            Assert.NotEqual(big.Key, Colour(frog));
+            p.Do("wait 1000");
+            Assert.True(Clock() < 20);
+            p.Do("tap imgEch" + frog);
+            p.Do("wait 200");
+            Assert.Equal(big.Key, Colour(frog));
+
+            Solve();
+            Assert.Contains("no visible", p.Do("tap imgEch" + frog));
+            double before = Clock();
+            p.Do("wait 1000");
+            Assert.True(Clock() > before);
+            Assert.Equal(8, Frogs().Length);
+        }
+
+        [Fact]
+        public void TimeUpOffersTheBonusClockThenResultsSaveTheNewBestAndBackLeaves()
+        {
+            Open();
+            Solve();
+            p.Do("wait 26000");
+            Assert.True(Shown("grdAddTimeHD"));
+            Assert.Equal("3", Text("tblAddTime2"));
+            p.Do("tap imgAddTime");
+            Assert.Equal("2", TestPhone.Read(store, "usertime.sys"));
+            Assert.Equal("5.00", Text("tblTimerb"));
+
+            p.Do("wait 6000");
+            Assert.False(Shown("grdAddTime"));
+            Assert.True(Shown("grdLevelComplete"));
+            p.Do("wait 2000");
+            string score = Text("tblScore2");
+            Assert.True(int.Parse(score) > 0);
+            Assert.Equal(score, TestPhone.Read(store, "highscorelevel2.sys"));
+            Assert.Equal(score, TestPhone.Read(store, "Scorelevel2.sys"));
+            Assert.Equal(score, TestPhone.Read(store, "AchievementsLV2Item12.sys"));
+            Assert.Equal(score, Text("tblNumBestScore2"));
+            Assert.Equal("nensao.png", Picture("imgStar1"));
+            Assert.True(Shown("grdSubmit"));
+
+            p.Do("back");
+            Assert.False(Shown("grdSubmit"));
+            Assert.IsType<Game2>(p.Page);
+            p.Do("back");
+            Assert.IsType<Page1>(p.Page);
+        }
+
+        [Fact]
+        public void ALongGameEarnsStarsByGlobalThresholdsTheOneGameAchievementAndUnlocksALevel()
+        {
+            Open();
+            for (int board = 0; board < 42; board++) { Solve(); p.Do("wait 600"); }
+            p.Do("wait 60000");
+            p.Do("tap imgNoAddTime");
+            p.Do("wait 30000");
+            int score = int.Parse(Text("tblScore2"));
+            Assert.True(score >= 250, "score " + score);
+            for (int i = 0; i < 5; i++)
+                Assert.Equal(score >= Global.ansao2[i] ? "z1.png" : "nensao.png", Picture("imgStar" + (i + 1)));
+            Assert.True(Global.AchievementsLV2Item3 >= 250);
+            Assert.Equal(Global.AchievementsLV2Item3.ToString(), TestPhone.Read(store, "AchievementsLV2Item3.sys"));
+            Assert.Equal("AchievementLV2Item3.png", Picture("imgAchievements3"));
+            Assert.Equal("9/25", Text("tblStar2"));
+
+            p.Do("tap tblCancelSubmit1");
+            Assert.Equal("4", TestPhone.Read(store, "usertime.sys"));
+            p.Do("wait 300");
+            Assert.StartsWith("en_bangmokhoa", Picture("imgNewLevelUnLock"));
+
+            p.Do("tap imgMenu");
+            Assert.IsType<Page1>(p.Page);
+            Assert.Equal("9/25", Text("tblStar2"));
+        }
+
+        [Fact]
+        public void ALowerScoreKeepsTheSavedBestAndOffersNoSubmit()
+        {
+            Open("1000");
+            Solve();
+            p.Do("wait 26000");
+            p.Do("tap imgNoAddTime");
+            p.Do("wait 2000");
+            Assert.True(Shown("grdLevelComplete"));
+            Assert.True(int.Parse(Text("tblScore2")) > 0);
+            Assert.Equal("1000", TestPhone.Read(store, "highscorelevel2.sys"));
+            Assert.Equal("1000", Text("tblNumBestScore2"));
+            Assert.Equal(Text("tblScore2"), TestPhone.Read(store, "Scorelevel2.sys"));
+            Assert.False(Shown("grdSubmit"));
+        }
+
+        [Fact]
+        public void PauseHelpAndTheBackKeyFreezeAndResumeRestartChooseLevelAndMainMenu()
+        {
+            Open();
+            Solve();
+            p.Do("wait 600");
+            p.Do("tap imgPause");
+            double paused = Clock();
+            p.Do("wait 1000");
+            Assert.Equal(paused, Clock());
+            p.Do("back");
+            Assert.False(Shown("grdPause"));
+            p.Do("wait 500");
+            Assert.True(Clock() < paused);
+
+            p.Do("tap imgHelp");
+            Assert.True(Shown("grdHelp"));
+            Assert.Equal("Paint all the frogs one colour as fast as you can!", Text("tblHelp2"));
+            paused = Clock();
+            p.Do("wait 500");
+            Assert.Equal(paused, Clock());
+            p.Do("tap imgBgHelp");
+            p.Do("wait 500");
+            Assert.True(Clock() < paused);
+
+            p.Do("back");
+            Assert.True(Shown("grdPause"));
+            Assert.IsType<Game2>(p.Page);
+            p.Do("tap imgMenuPause1");
+            Assert.False(Shown("grdPause"));
+
+            p.Do("tap imgPause");
+            p.Do("tap imgMenuPause2");
+            Assert.Equal(new[] { 12, 13, 20, 21 }, Frogs());
+            p.Do("wait 500");
+            Assert.Equal("20.00", Text("tblTimerb"));
+
+            p.Do("tap imgPause");
+            p.Do("tap imgMenuPause3");
+            Assert.IsType<Page1>(p.Page);
+            Assert.True(Shown("grdLevel"));
+            Level2();
+            p.Do("tap imgPause");
+            p.Do("tap tblPauseMenu4B");
+            Assert.IsType<Page1>(p.Page);
+            Assert.True(Shown("grdMainMenu"));
+        }
+
+        [Fact]
+        public void IdleFrogsCroak()
+        {
+            Open();
+            var croak = new Regex("^[gbop]([2-9]|1[0-9]|20)\\.png$");
+            bool seen = false;
+            for (int i = 0; i < 50 && !seen; i++)
+            {
+                p.Do("wait 100");
+                seen = Frogs().Any(f => croak.IsMatch(Picture("imgEch" + f)));
+            }
+            Assert.True(seen);
+        }
+
+        /// <summary>The score server's two paths the page calls, on a local port the proxy setting points at.</summary>
+        private static HttpListener Server(int port)
+        {
+            var l = new HttpListener();
+            l.Prefixes.Add("http://+:" + port + "/");
+            l.Start();
+            string list = "";
+            l.BeginGetContext(function, null);
+            void function(IAsyncResult r)
+            {
+                HttpListenerContext c;
+                try { c = l.EndGetContext(r); } catch { return; }
+                l.BeginGetContext(function, null);
+                string url = c.Request.RawUrl, reply = "";
+                if (url.Contains("ip.php")) reply = "'geoplugin_countryName' => 'Vietnam',";
+                else if (url.Contains("sendscore.php"))
+                    list = c.Request.QueryString["user"] + "^" + c.Request.QueryString["score"] + "^" + c.Request.QueryString["location"];
+                if (!url.Contains("ip.php")) reply = list;
+                byte[] b = Encoding.UTF8.GetBytes(reply);
+                c.Response.OutputStream.Write(b, 0, b.Length);
+                c.Response.Close();
+            }
+            return l;
+        }
+
+        [Fact]
+        public void ANewBestIsSentOnlineAndListedAndAMissingServerShowsTheError()
+        {
+            int port = 18000 + Environment.ProcessId % 1000;
+            IWebProxy old = WebRequest.DefaultWebProxy;
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            HttpListener server = Server(port);
+            try
+            {
+                Open();
+                Solve();
+                p.Do("wait 26000");
+                p.Do("tap imgNoAddTime");
+                p.Do("wait 2000");
+                Assert.True(Shown("grdSubmit"));
+                Assert.Contains("Please enter your name!", p.Do("tap tblSubmitBtn1"));
+                p.Do("type txtName Ann");
+                p.Do("tap tblSubmitBtn1");
+                p.Do("wait 100");
+                Assert.False(Shown("grdSubmit"));
+                string score = Text("tblScore2");
+                Assert.Equal("Ann^" + score + "^Vietnam", TestPhone.Read(store, "scorelv2.sys"));
+
+                p.Do("tap imgThanhTich");
+                Assert.True(Shown("grdScores"));
+                var row = p.Find<ListBox>("lbxScore").Items.Cast<Game2.GetListData>().Single();
+                Assert.Equal("1. Ann", row.Title);
+                Assert.Equal(score, row.Score);
+
+                server.Stop();
+                Assert.Contains("Error connecting to server", p.Do("tap imgReLoad") + p.Do("wait 100"));
+            }
+            finally
+            {
+                server.Close();
+                WebRequest.DefaultWebProxy = old;
+                Environment.SetEnvironmentVariable("http_proxy", null);
+            }
+        }
+    }
+}
