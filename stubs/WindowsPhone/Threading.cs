@@ -68,7 +68,7 @@ namespace PhoneStandIn
 
         private static readonly List<Item> items = new List<Item>();
         private static long order;
-        private static readonly Context context = new Context();
+        private static Context context = new Context();
 
         public static TimeSpan Now { get; private set; }
 
@@ -84,6 +84,8 @@ namespace PhoneStandIn
         {
             lock (items) items.Clear();
             Now = TimeSpan.Zero;
+            context.Retired = true;
+            context = new Context();
             SynchronizationContext.SetSynchronizationContext(context);
         }
 
@@ -121,14 +123,17 @@ namespace PhoneStandIn
             catch (Exception ex) { System.Windows.Application.RaiseUnhandled(ex); }
         }
 
-        /// <summary>Posts land in the clock's queue at the current phone time; outstanding operations (WebClient) are counted.</summary>
+        /// <summary>Posts land in the clock's queue at the current phone time; outstanding operations (WebClient) are counted.
+        /// A context of an earlier start is retired: replies to its requests are dropped with the game that made them.</summary>
         private class Context : SynchronizationContext
         {
             private int outstanding;
             private readonly object gate = new object();
+            internal volatile bool Retired;
 
             public override void Post(SendOrPostCallback d, object state)
             {
+                if (Retired) return;
                 lock (gate)
                 {
                     Schedule(TimeSpan.Zero, () => d(state));
