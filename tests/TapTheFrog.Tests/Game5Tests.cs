@@ -87,7 +87,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Unpaid_menu_shows_the_buy_overlay_instead_of_the_page()
+        public void UnpaidMenuShowsTheBuyOverlayInsteadOfThePage()
         {
             Open(paid: false);
             Assert.IsNotType<Game5>(phone.Page);
@@ -95,7 +95,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Frog_hops_to_a_neighbouring_log_in_place_on_its_own_and_an_x_marks_any_other()
+        public void FrogHopsToANeighbouringLogInPlaceOnItsOwnAndAnXMarksAnyOther()
         {
             Open();
             Assert.IsType<Game5>(phone.Page);
@@ -124,7 +124,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Landing_on_candy_eats_it_and_every_third_adds_a_second_and_three_new_candies()
+        public void LandingOnCandyEatsItAndEveryThirdAddsASecondAndThreeNewCandies()
         {
             Open();
             Eat(2);
@@ -139,7 +139,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Time_up_offers_a_bonus_clock_and_the_second_time_up_shows_results()
+        public void TimeUpOffersABonusClockAndTheSecondTimeUpShowsResults()
         {
             Open();
             Hop(1);
@@ -158,7 +158,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Without_clocks_the_bonus_offer_says_so_and_no_time_is_added()
+        public void WithoutClocksTheBonusOfferSaysSoAndNoTimeIsAdded()
         {
             Open(clocks: "0");
             Hop(1);
@@ -170,7 +170,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Results_give_stars_against_ansao5_and_save_best_score_and_totals()
+        public void ResultsGiveStarsAgainstAnsao5AndSaveBestScoreAndTotals()
         {
             Open();
             Eat(20);
@@ -188,7 +188,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void A_score_below_the_best_keeps_the_best_and_asks_no_submit()
+        public void AScoreBelowTheBestKeepsTheBestAndAsksNoSubmit()
         {
             Open(best5: 30);
             Eat(3);
@@ -202,7 +202,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Candy_frog_and_sweet_gobbler_are_announced_and_saved()
+        public void CandyFrogAndSweetGobblerAreAnnouncedAndSaved()
         {
             Open(candiesTotal: "299");
             Eat(1);
@@ -218,7 +218,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Third_star_opens_the_last_door_and_grants_a_clock_when_submit_closes()
+        public void ThirdStarOpensTheLastDoorAndGrantsAClockWhenSubmitCloses()
         {
             Open(best5: 40);   // 22 stars: level 6 needs 23
             Eat(60);
@@ -237,7 +237,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Pause_and_help_hold_the_clock_and_the_pause_menu_works()
+        public void PauseAndHelpHoldTheClockAndThePauseMenuWorks()
         {
             Open();
             Hop(1);
@@ -274,7 +274,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Back_key_pauses_in_play_closes_panels_and_leaves_from_results()
+        public void BackKeyPausesInPlayClosesPanelsAndLeavesFromResults()
         {
             Open(cache: "ann^50^Lumia~bob^40^HTC");
             Hop(1);
@@ -301,7 +301,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Back_key_at_the_bonus_offer_leaves_the_page()
+        public void BackKeyAtTheBonusOfferLeavesThePage()
         {
             Open();
             Hop(1);
@@ -311,7 +311,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Submit_without_a_name_asks_for_one()
+        public void SubmitWithoutANameAsksForOne()
         {
             Open();
             Eat(1);
@@ -323,7 +323,7 @@ namespace TapTheFrog.Tests
 
         // Online jobs: last, against the server stand-in (stubs/ScoreServer).
         [Fact]
-        public void A_new_best_is_sent_online_and_the_scores_list_comes_from_the_server()
+        public void ANewBestIsSentOnlineAndTheScoresListComesFromTheServer()
         {
             using (ScoreServer.Server server = ServerFixture.Start())
             {
@@ -347,7 +347,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void An_empty_cache_fetches_the_list_from_the_server()
+        public void AnEmptyCacheFetchesTheListFromTheServer()
         {
             using (ScoreServer.Server server = ServerFixture.Start())
             {
@@ -363,7 +363,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Without_the_server_submit_and_scores_show_the_connection_error()
+        public void WithoutTheServerSubmitAndScoresShowTheConnectionError()
         {
             ServerFixture.NoServer();
             Open();

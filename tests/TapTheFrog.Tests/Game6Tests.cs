@@ -38,7 +38,7 @@ namespace TapTheFrog.Tests
         void Tap(string frog, int times) { for (int i = 0; i < times; i++) Do("tap " + frog); }
 
         [Fact]
-        public void Unpaid_menu_shows_the_buy_overlay_instead_of_the_page()
+        public void UnpaidMenuShowsTheBuyOverlayInsteadOfThePage()
         {
             Open(paid: false);
             Assert.IsNotType<Game6>(phone.Page);
@@ -46,7 +46,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Early_taps_move_the_tapper_then_each_tap_pushes_both()
+        public void EarlyTapsMoveTheTapperThenEachTapPushesBoth()
         {
             Open();
             Assert.IsType<Game6>(phone.Page);
@@ -60,7 +60,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Red_knocks_blue_out_and_red_wins()
+        public void RedKnocksBlueOutAndRedWins()
         {
             Open();
             Tap("imgSumo1", 8);
@@ -79,7 +79,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Blue_knocks_red_out_and_blue_wins()
+        public void BlueKnocksRedOutAndBlueWins()
         {
             Open();
             Tap("imgSumo2", 9);
@@ -92,7 +92,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Time_up_with_equal_taps_is_a_draw()
+        public void TimeUpWithEqualTapsIsADraw()
         {
             Open();
             Tap("imgSumo1", 1);
@@ -107,7 +107,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Time_up_gives_the_win_to_the_frog_with_more_taps()
+        public void TimeUpGivesTheWinToTheFrogWithMoreTaps()
         {
             Open();
             Tap("imgSumo2", 2);
@@ -118,7 +118,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Replay_starts_a_fresh_round_and_menu_goes_back()
+        public void ReplayStartsAFreshRoundAndMenuGoesBack()
         {
             Open();
             Tap("imgSumo1", 9);
@@ -137,7 +137,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Pause_stops_the_clock_continue_and_restart_resume_it()
+        public void PauseStopsTheClockContinueAndRestartResumeIt()
         {
             Open();
             Tap("imgSumo1", 1);
@@ -158,7 +158,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Help_stops_the_clock_until_closed()
+        public void HelpStopsTheClockUntilClosed()
         {
             Open();
             Tap("imgSumo2", 1);
@@ -174,7 +174,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Pause_choose_level_and_main_menu_leave_for_the_menu()
+        public void PauseChooseLevelAndMainMenuLeaveForTheMenu()
         {
             Open();
             Do("tap imgPause");
@@ -191,7 +191,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Back_key_asks_and_leaves_only_on_ok()
+        public void BackKeyAsksAndLeavesOnlyOnOk()
         {
             Open();
             Do("answer cancel");
@@ -203,7 +203,7 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
-        public void Leaving_mid_round_stops_the_page_clock()
+        public void LeavingMidRoundStopsThePageClock()
         {
             Open();
             Tap("imgSumo1", 1);
