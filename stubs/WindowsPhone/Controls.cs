@@ -27,22 +27,6 @@ namespace System.Windows.Controls
 
     public class Grid : Panel
     {
-        public static readonly DependencyProperty RowProperty = new DependencyProperty("Grid.Row");
-        public static readonly DependencyProperty ColumnProperty = new DependencyProperty("Grid.Column");
-        public static void SetRow(UIElement e, int value) { e.SetValue(RowProperty, value); }
-        public static void SetColumn(UIElement e, int value) { e.SetValue(ColumnProperty, value); }
-    }
-
-    public class Canvas : Panel
-    {
-        public static readonly DependencyProperty LeftProperty = new DependencyProperty("Canvas.Left");
-        public static readonly DependencyProperty TopProperty = new DependencyProperty("Canvas.Top");
-        public static readonly DependencyProperty ZIndexProperty = new DependencyProperty("Canvas.ZIndex");
-        public static void SetLeft(UIElement e, double value) { e.SetValue(LeftProperty, value); }
-        public static void SetTop(UIElement e, double value) { e.SetValue(TopProperty, value); }
-        public static double GetLeft(UIElement e) { object v = e.GetValue(LeftProperty); return v == null ? 0 : Convert.ToDouble(v); }
-        public static double GetTop(UIElement e) { object v = e.GetValue(TopProperty); return v == null ? 0 : Convert.ToDouble(v); }
-        public static void SetZIndex(UIElement e, int value) { e.SetValue(ZIndexProperty, value); }
     }
 
     public class StackPanel : Panel
@@ -70,12 +54,9 @@ namespace System.Windows.Controls
     {
         public Brush Foreground { get; set; }
         public Brush Background { get; set; }
-        public Brush BorderBrush { get; set; }
         public Thickness Padding { get; set; }
-        public Thickness BorderThickness { get; set; }
         public double FontSize { get; set; }
         public FontFamily FontFamily { get; set; }
-        public bool IsEnabled { get; set; } = true;
         public bool Focus() { return true; }
     }
 
@@ -93,18 +74,6 @@ namespace System.Windows.Controls
         internal override IEnumerable<UIElement> VisualChildren { get { if (content != null) yield return content; } }
     }
 
-    public class Border : FrameworkElement
-    {
-        private UIElement child;
-        public UIElement Child { get { return child; } set { child = value; Adopt(value); } }
-        public Brush Background { get; set; }
-        public Brush BorderBrush { get; set; }
-        public Thickness BorderThickness { get; set; }
-        internal override IEnumerable<UIElement> VisualChildren { get { if (child != null) yield return child; } }
-    }
-
-    public class ScrollViewer : ContentControl { }
-
     public class Button : ContentControl
     {
         public event RoutedEventHandler Click;
@@ -119,16 +88,11 @@ namespace System.Windows.Controls
         public TextAlignment TextAlignment { get; set; }
         public TextWrapping TextWrapping { get; set; }
         public InputScope InputScope { get; set; }
-        public void Select(int start, int length) { SelectionStart = start; }
-        public void SelectAll() { }
     }
 
     public class ProgressBar : Control
     {
         public bool IsIndeterminate { get; set; }
-        public double Value { get; set; }
-        public double Minimum { get; set; }
-        public double Maximum { get; set; } = 100;
     }
 
     public class SelectionChangedEventArgs : RoutedEventArgs
@@ -217,15 +181,7 @@ namespace System.Windows.Shapes
     public class Shape : FrameworkElement
     {
         public Brush Fill { get; set; }
-        public Brush Stroke { get; set; }
-        public double StrokeThickness { get; set; }
     }
 
-    public class Rectangle : Shape
-    {
-        public double RadiusX { get; set; }
-        public double RadiusY { get; set; }
-    }
-
-    public class Ellipse : Shape { }
+    public class Rectangle : Shape { }
 }

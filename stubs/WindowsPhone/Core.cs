@@ -80,13 +80,9 @@ namespace System.Windows
         internal UIElement VisualParent;
 
         public event MouseButtonEventHandler MouseLeftButtonDown;
-        public event MouseButtonEventHandler MouseLeftButtonUp;
         public event MouseEventHandler MouseLeave;
-        public event MouseEventHandler MouseEnter;
         public event EventHandler<GestureEventArgs> Tap;
-        public event EventHandler<GestureEventArgs> DoubleTap;
         public event KeyEventHandler KeyUp;
-        public event KeyEventHandler KeyDown;
 
         internal virtual IEnumerable<UIElement> VisualChildren { get { yield break; } }
 
@@ -95,7 +91,6 @@ namespace System.Windows
         internal void Adopt(UIElement child) { if (child != null) child.VisualParent = this; }
 
         internal void RaiseMouseDown(MouseButtonEventArgs e) { if (MouseLeftButtonDown != null) MouseLeftButtonDown(this, e); }
-        internal void RaiseMouseUp(MouseButtonEventArgs e) { if (MouseLeftButtonUp != null) MouseLeftButtonUp(this, e); }
         internal void RaiseMouseLeave(MouseEventArgs e) { if (MouseLeave != null) MouseLeave(this, e); }
         internal void RaiseTap(GestureEventArgs e) { if (Tap != null) Tap(this, e); }
         internal void RaiseKeyUp(KeyEventArgs e) { if (KeyUp != null) KeyUp(this, e); }
@@ -119,17 +114,13 @@ namespace System.Windows
         public string Name { get; set; }
         public double Width { get; set; } = double.NaN;
         public double Height { get; set; } = double.NaN;
-        public double ActualWidth { get { return double.IsNaN(Width) ? 0 : Width; } }
-        public double ActualHeight { get { return double.IsNaN(Height) ? 0 : Height; } }
         public Thickness Margin { get; set; }
         public HorizontalAlignment HorizontalAlignment { get; set; }
         public VerticalAlignment VerticalAlignment { get; set; }
         public object Tag { get; set; }
-        public object DataContext { get; set; }
         public ResourceDictionary Resources { get; set; } = new ResourceDictionary();
         public DependencyObject Parent { get { return VisualParent; } }
         public event RoutedEventHandler Loaded;
-        public event RoutedEventHandler Unloaded;
 
         public object FindName(string name)
         {
@@ -143,7 +134,6 @@ namespace System.Windows
         }
 
         internal void RaiseLoaded() { if (Loaded != null) Loaded(this, new RoutedEventArgs { OriginalSource = this }); }
-        internal void RaiseUnloaded() { if (Unloaded != null) Unloaded(this, new RoutedEventArgs { OriginalSource = this }); }
     }
 
     public class ApplicationUnhandledExceptionEventArgs : EventArgs
@@ -156,7 +146,6 @@ namespace System.Windows
     public class Settings
     {
         public bool EnableFrameRateCounter { get; set; }
-        public bool EnableRedrawRegions { get; set; }
     }
 
     public class SilverlightHost

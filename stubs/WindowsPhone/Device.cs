@@ -31,16 +31,10 @@ namespace Microsoft.Phone.Shell
         internal void RaiseLaunching() { if (Launching != null) Launching(this, new LaunchingEventArgs()); }
         internal void RaiseClosing() { if (Closing != null) Closing(this, new ClosingEventArgs()); }
     }
-
-    public static class SystemTray
-    {
-        public static void SetIsVisible(System.Windows.DependencyObject element, bool isVisible) { }
-    }
 }
 
 namespace Microsoft.Phone.Tasks
 {
-    public enum MarketplaceContentType { Applications = 1, Music = 2 }
     public enum MediaLocationType { None, Install, Data }
     public enum MediaPlayerOrientation { Landscape, Portrait }
     [Flags] public enum MediaPlaybackControls { None = 0, Pause = 1, Stop = 2, Seek = 4, FastForward = 8, Rewind = 16, Skip = 32, All = 63 }
@@ -61,9 +55,7 @@ namespace Microsoft.Phone.Tasks
 
     public class MarketplaceDetailTask
     {
-        public string ContentIdentifier { get; set; }
-        public MarketplaceContentType ContentType { get; set; }
-        public void Show() { Handset.Print("[store] details of " + (ContentIdentifier ?? "this game")); }
+        public void Show() { Handset.Print("[store] details of this game"); }
     }
 
     public class MarketplaceReviewTask

@@ -7,7 +7,6 @@ namespace System.Windows.Input
     public class MouseEventArgs : RoutedEventArgs
     {
         public bool Handled { get; set; }
-        public Point GetPosition(UIElement relativeTo) { return new Point(); }
     }
 
     public class MouseButtonEventArgs : MouseEventArgs { }
@@ -15,7 +14,6 @@ namespace System.Windows.Input
     public class GestureEventArgs : RoutedEventArgs
     {
         public bool Handled { get; set; }
-        public Point GetPosition(UIElement relativeTo) { return new Point(); }
     }
 
     public enum Key { None = 0, Back = 1, Enter = 3, Space = 9, Unknown = 255 }
@@ -24,7 +22,6 @@ namespace System.Windows.Input
     {
         public bool Handled { get; set; }
         public Key Key { get; internal set; }
-        public int PlatformKeyCode { get; internal set; }
     }
 
     public delegate void MouseEventHandler(object sender, MouseEventArgs e);

@@ -33,7 +33,6 @@ namespace System.IO.IsolatedStorage
         }
 
         public bool FileExists(string path) { return File.Exists(Map(path)); }
-        public bool DirectoryExists(string path) { return Directory.Exists(Map(path)); }
         public void CreateDirectory(string dir) { Directory.CreateDirectory(Map(dir)); }
 
         public void DeleteFile(string file)
@@ -42,23 +41,13 @@ namespace System.IO.IsolatedStorage
             File.Delete(Map(file));
         }
 
-        public string[] GetFileNames(string searchPattern)
-        {
-            string full = Map(searchPattern);
-            string[] found = Directory.Exists(Path.GetDirectoryName(full)) ? Directory.GetFiles(Path.GetDirectoryName(full), Path.GetFileName(full)) : new string[0];
-            return Array.ConvertAll(found, Path.GetFileName);
-        }
-
-        public IsolatedStorageFileStream OpenFile(string path, FileMode mode) { return new IsolatedStorageFileStream(path, mode, this); }
-        public IsolatedStorageFileStream OpenFile(string path, FileMode mode, FileAccess access) { return new IsolatedStorageFileStream(path, mode, access, this); }
-        public IsolatedStorageFileStream CreateFile(string path) { return new IsolatedStorageFileStream(path, FileMode.Create, this); }
         public void Dispose() { }
     }
 
     public class IsolatedStorageFileStream : FileStream
     {
         public IsolatedStorageFileStream(string path, FileMode mode, IsolatedStorageFile isf)
-            : base(Open(path, isf), mode, mode == FileMode.Open ? FileAccess.ReadWrite : FileAccess.ReadWrite) { }
+            : base(Open(path, isf), mode, FileAccess.ReadWrite) { }
 
         public IsolatedStorageFileStream(string path, FileMode mode, FileAccess access, IsolatedStorageFile isf)
             : base(Open(path, isf), mode, access) { }

@@ -58,13 +58,6 @@ namespace System.Windows.Media
         public double RotationX { get; set; }
         public double RotationY { get; set; }
         public double RotationZ { get; set; }
-        public double CenterOfRotationX { get; set; } = 0.5;
-        public double CenterOfRotationY { get; set; } = 0.5;
-        public double GlobalOffsetX { get; set; }
-        public double GlobalOffsetY { get; set; }
-        public double GlobalOffsetZ { get; set; }
-        public double LocalOffsetX { get; set; }
-        public double LocalOffsetY { get; set; }
     }
 
     public class Transform : DependencyObject { }
@@ -72,20 +65,6 @@ namespace System.Windows.Media
     public class RotateTransform : Transform
     {
         public double Angle { get; set; }
-        public double CenterX { get; set; }
-        public double CenterY { get; set; }
-    }
-
-    public class ScaleTransform : Transform
-    {
-        public double ScaleX { get; set; } = 1;
-        public double ScaleY { get; set; } = 1;
-    }
-
-    public class TranslateTransform : Transform
-    {
-        public double X { get; set; }
-        public double Y { get; set; }
     }
 }
 
@@ -104,34 +83,14 @@ namespace System.Windows.Media.Imaging
 
 namespace System.Windows.Media.Animation
 {
-    public enum FillBehavior { HoldEnd, Stop }
-    public enum ClockState { Active, Filling, Stopped }
-
-    public struct RepeatBehavior
-    {
-        public bool IsForever { get; private set; }
-        public static RepeatBehavior Forever { get { return new RepeatBehavior { IsForever = true }; } }
-    }
-
     public class Timeline : DependencyObject
     {
         public Duration Duration { get; set; }
-        public TimeSpan? BeginTime { get; set; } = TimeSpan.Zero;
-        public bool AutoReverse { get; set; }
-        public RepeatBehavior RepeatBehavior { get; set; }
-        public FillBehavior FillBehavior { get; set; }
         public event EventHandler Completed;
         internal DependencyObject Target;
         internal PropertyPath TargetProperty;
 
-        internal TimeSpan Length
-        {
-            get
-            {
-                TimeSpan d = Duration.HasTimeSpan ? Duration.TimeSpan : NaturalLength;
-                return (BeginTime ?? TimeSpan.Zero) + (AutoReverse ? d + d : d);
-            }
-        }
+        internal TimeSpan Length { get { return Duration.HasTimeSpan ? Duration.TimeSpan : NaturalLength; } }
 
         internal virtual TimeSpan NaturalLength { get { return TimeSpan.FromSeconds(1); } }
         internal virtual void Finish(DependencyObject inheritedTarget) { }
@@ -142,14 +101,12 @@ namespace System.Windows.Media.Animation
     {
         public double? From { get; set; }
         public double? To { get; set; }
-        public double? By { get; set; }
 
-        /// <summary>At its end the target property holds To (From again when it reverses).</summary>
+        /// <summary>At its end the target property holds To.</summary>
         internal override void Finish(DependencyObject inheritedTarget)
         {
-            double? end = AutoReverse ? From : To;
-            if (end == null || TargetProperty == null) return;
-            PhoneStandIn.PropertyPaths.Set(Target ?? inheritedTarget, TargetProperty.Path, end.Value);
+            if (To == null || TargetProperty == null) return;
+            PhoneStandIn.PropertyPaths.Set(Target ?? inheritedTarget, TargetProperty.Path, To.Value);
         }
     }
 
@@ -159,13 +116,12 @@ namespace System.Windows.Media.Animation
     {
         private PhoneStandIn.PhoneClock.Item end;
         private TimeSpan remaining;
-        private ClockState state = ClockState.Stopped;
+        private bool active;
 
         public TimelineCollection Children { get; } = new TimelineCollection();
 
         public static void SetTarget(Timeline timeline, DependencyObject target) { timeline.Target = target; }
         public static void SetTargetProperty(Timeline timeline, PropertyPath path) { timeline.TargetProperty = path; }
-        public static void SetTargetName(Timeline timeline, string name) { }
 
         internal override TimeSpan NaturalLength
         {
@@ -181,8 +137,8 @@ namespace System.Windows.Media.Animation
         public void Begin()
         {
             Cancel();
-            state = ClockState.Active;
-            if (!RepeatBehavior.IsForever) Plan(Length);
+            active = true;
+            Plan(Length);
         }
 
         public void Pause()
@@ -194,17 +150,14 @@ namespace System.Windows.Media.Animation
 
         public void Resume()
         {
-            if (state == ClockState.Active && end == null && !RepeatBehavior.IsForever) Plan(remaining);
+            if (active && end == null) Plan(remaining);
         }
 
         public void Stop()
         {
             Cancel();
-            state = ClockState.Stopped;
+            active = false;
         }
-
-        public void Seek(TimeSpan offset) { }
-        public ClockState GetCurrentState() { return state; }
 
         private void Plan(TimeSpan after)
         {
@@ -220,7 +173,7 @@ namespace System.Windows.Media.Animation
         private void Done()
         {
             end = null;
-            state = ClockState.Filling;
+            active = false;
             Finish(null);
             RaiseCompleted();
         }

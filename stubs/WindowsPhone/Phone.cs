@@ -30,22 +30,12 @@ namespace System.Windows.Navigation
     public delegate void NavigatedEventHandler(object sender, NavigationEventArgs e);
     public delegate void NavigationFailedEventHandler(object sender, NavigationFailedEventArgs e);
 
-    public class JournalEntry
-    {
-        public Uri Source { get; internal set; }
-    }
-
     public sealed class NavigationService
     {
         private readonly PhoneApplicationFrame frame;
         internal NavigationService(PhoneApplicationFrame frame) { this.frame = frame; }
-        public bool CanGoBack { get { return frame.CanGoBack; } }
-        public Uri CurrentSource { get { return frame.Source; } }
-        public Uri Source { get { return frame.Source; } }
-        public IEnumerable<JournalEntry> BackStack { get { return frame.BackStack; } }
         public bool Navigate(Uri source) { return frame.Navigate(source); }
         public void GoBack() { frame.GoBack(); }
-        public JournalEntry RemoveBackEntry() { return frame.RemoveBackEntry(); }
     }
 }
 
@@ -78,7 +68,7 @@ namespace Microsoft.Phone.Controls
     /// <summary>Navigates by "/Page.xaml" URI: the page's markup names its class; pages switch on the dispatcher, as on the phone.</summary>
     public class PhoneApplicationFrame : ContentControl
     {
-        private readonly List<KeyValuePair<JournalEntry, PhoneApplicationPage>> stack = new List<KeyValuePair<JournalEntry, PhoneApplicationPage>>();
+        private readonly List<KeyValuePair<Uri, PhoneApplicationPage>> stack = new List<KeyValuePair<Uri, PhoneApplicationPage>>();
         private int pendingBack;
         internal static PhoneApplicationFrame Last;
         public Uri Source { get; private set; }
@@ -88,7 +78,6 @@ namespace Microsoft.Phone.Controls
         public event NavigationFailedEventHandler NavigationFailed;
 
         public bool CanGoBack { get { return stack.Count - pendingBack > 0; } }
-        public IEnumerable<JournalEntry> BackStack { get { return stack.Select(p => p.Key).Reverse().ToList(); } }
         internal PhoneApplicationPage Page { get { return Content as PhoneApplicationPage; } }
 
         public bool Navigate(Uri source)
@@ -104,18 +93,10 @@ namespace Microsoft.Phone.Controls
             Dispatcher.BeginInvoke(() =>
             {
                 pendingBack--;
-                KeyValuePair<JournalEntry, PhoneApplicationPage> back = stack[stack.Count - 1];
+                KeyValuePair<Uri, PhoneApplicationPage> back = stack[stack.Count - 1];
                 stack.RemoveAt(stack.Count - 1);
-                Show(back.Value, back.Key.Source, NavigationMode.Back);
+                Show(back.Value, back.Key, NavigationMode.Back);
             });
-        }
-
-        public JournalEntry RemoveBackEntry()
-        {
-            if (stack.Count == 0) return null;
-            JournalEntry e = stack[stack.Count - 1].Key;
-            stack.RemoveAt(stack.Count - 1);
-            return e;
         }
 
         private void NavigateNow(Uri source)
@@ -133,7 +114,7 @@ namespace Microsoft.Phone.Controls
                 if (!failed.Handled) throw ex;
                 return;
             }
-            if (Page != null) stack.Add(new KeyValuePair<JournalEntry, PhoneApplicationPage>(new JournalEntry { Source = Source }, Page));
+            if (Page != null) stack.Add(new KeyValuePair<Uri, PhoneApplicationPage>(Source, Page));
             Show(page, source, NavigationMode.New);
         }
 
@@ -144,7 +125,6 @@ namespace Microsoft.Phone.Controls
             if (old != null)
             {
                 old.RaiseNavigatedFrom(e);
-                old.RaiseUnloaded();
             }
             page.NavigationService = new NavigationService(this);
             Source = source;

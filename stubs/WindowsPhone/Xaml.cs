@@ -106,7 +106,6 @@ namespace PhoneStandIn
             else if (parent is ItemsControl) ((ItemsControl)parent).Items.Add(child);
             else if (parent is ContentControl) ((ContentControl)parent).Content = child;
             else if (parent is UserControl) ((UserControl)parent).Content = (UIElement)child;
-            else if (parent is Border) ((Border)parent).Child = (UIElement)child;
             else if (parent is Application) ((Application)parent).ApplicationLifetimeObjects.Add(child);
             else throw new InvalidOperationException(parent.GetType().Name + " takes no content");
         }

@@ -6,8 +6,6 @@ namespace Microsoft.Xna.Framework
 {
     public class GameTimerEventArgs : EventArgs
     {
-        public TimeSpan TotalTime { get; internal set; }
-        public TimeSpan ElapsedTime { get; internal set; }
     }
 
     /// <summary>Runs Update on the phone's dispatcher every UpdateInterval.</summary>
@@ -19,7 +17,7 @@ namespace Microsoft.Xna.Framework
 
         public GameTimer()
         {
-            timer.Tick += (s, e) => { if (Update != null) Update(this, new GameTimerEventArgs { ElapsedTime = UpdateInterval }); };
+            timer.Tick += (s, e) => { if (Update != null) Update(this, new GameTimerEventArgs()); };
         }
 
         public void Start() { timer.Start(); }
@@ -85,15 +83,12 @@ namespace Microsoft.Xna.Framework.Audio
         public SoundState State { get; private set; } = SoundState.Stopped;
         public bool IsLooped { get; set; }
         public float Volume { get; set; } = 1;
-        public float Pitch { get; set; }
-        public float Pan { get; set; }
-        public bool IsDisposed { get; private set; }
         public void Play() { State = SoundState.Playing; }
         public void Pause() { if (State == SoundState.Playing) State = SoundState.Paused; }
         public void Resume() { if (State == SoundState.Paused) State = SoundState.Playing; }
         public void Stop() { State = SoundState.Stopped; }
         public void Stop(bool immediate) { State = SoundState.Stopped; }
-        public void Dispose() { State = SoundState.Stopped; IsDisposed = true; }
+        public void Dispose() { State = SoundState.Stopped; }
     }
 }
 
@@ -105,7 +100,6 @@ namespace Microsoft.Xna.Framework.Media
     {
         public static MediaState State { get; private set; }
         public static bool GameHasControl { get { return State != MediaState.Playing; } }
-        public static bool IsRepeating { get; set; }
         public static float Volume { get; set; } = 1;
         public static void Pause() { if (State == MediaState.Playing) State = MediaState.Paused; }
         public static void Resume() { if (State == MediaState.Paused) State = MediaState.Playing; }
