@@ -14,6 +14,9 @@ using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework;
 using Microsoft.Phone.Tasks;
 using System.Net.NetworkInformation;
+#if AD
+using Microsoft.Advertising.Mobile.UI;
+#endif
 namespace TapTheFrog
 {
     public partial class Game2 : PhoneApplicationPage
