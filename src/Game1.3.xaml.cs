@@ -947,7 +947,7 @@ namespace TapTheFrog
                 contentReader = new StreamReader(e.Result);
                 string re = contentReader.ReadToEnd();
 
-                if ((re != ""))
+                if ((re.Trim() != ""))
                 {
                     IsolatedStorageFile appStorage = IsolatedStorageFile.GetUserStoreForApplication();
                     appStorage.DeleteFile("TapTheFrog\\scorelv1.sys");

@@ -461,7 +461,7 @@ namespace TapTheFrog
                 StreamReader s = null;
                 s = new StreamReader(e.Result);
                 string ketqua = s.ReadToEnd();
-                if (ketqua != "")
+                if (ketqua.Trim() != "")
                 {
                     IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForApplication();
                     isf.DeleteFile("TapTheFrog\\scorelv2.sys");

@@ -2133,7 +2133,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string data = sr.ReadToEnd();
-                if (data != "")
+                if (data.Trim() != "")
                 {
                     IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
                     string filename = "scorelv3";

@@ -1871,7 +1871,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 String str = sr.ReadToEnd();
-                if (str != "")
+                if (str.Trim() != "")
                 {
                     IsolatedStorageFile iso = IsolatedStorageFile.GetUserStoreForApplication();
                     iso.DeleteFile("TapTheFrog\\scorelv4.sys");

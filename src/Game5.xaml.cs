@@ -2301,7 +2301,7 @@ namespace TapTheFrog
                 StreamReader reader = null;
                 reader = new StreamReader(e.Result);    // Get data from server and put values on Reader
                 String strInforServer = reader.ReadToEnd();
-                if (strInforServer != "")
+                if (strInforServer.Trim() != "")
                 {
                     IsolatedStorageFile isoStore = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
                     String filename = "scorelv5.sys";
