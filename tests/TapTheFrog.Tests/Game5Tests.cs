@@ -16,7 +16,7 @@ namespace TapTheFrog.Tests
         Handset phone;
 
         // Files as Page1 reads them: best scores of levels 1-4 give 20 stars (level 5 needs 18).
-        // Launches as TestPhone.Launch does, but the licence is the test's own call, before the start.
+        // The licence is the test's own call, made before the start.
         void Open(bool paid = true, int best5 = 0, string clocks = null, string candiesTotal = null, string cache = null)
         {
             string[] best = { "150", "200", "80", "80", best5.ToString() };
@@ -25,10 +25,7 @@ namespace TapTheFrog.Tests
             if (clocks != null) TestPhone.Save(store, "usertime.sys", clocks);
             if (candiesTotal != null) TestPhone.Save(store, "AchievementsLV5Item12.sys", candiesTotal);
             if (cache != null) TestPhone.Save(store, "scorelv5.sys", cache);
-            Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
-            typeof(Global).TypeInitializer.Invoke(null, null);
-            Licence.Paid = paid;
-            phone = Handset.Start(() => new App());
+            phone = TestPhone.Launch(store, paid);
             Do("wait 2000");
             Do("tap grdCap2345");
             Do("pivot PV1 4");

@@ -13,17 +13,14 @@ namespace TapTheFrog.Tests
         Handset phone;
 
         // Best scores of levels 1-5 as Page1 reads them: 25 stars (level 6 needs 23).
-        // Launches as TestPhone.Launch does, but the licence is the test's own call, before the start.
+        // The licence is the test's own call, made before the start.
         void Open(bool paid = true)
         {
             string store = TestPhone.NewStore();
             string[] best = { "150", "200", "80", "80", "150" };
             for (int i = 0; i < 5; i++)
                 TestPhone.Save(store, "highscorelevel" + (i + 1) + ".sys", best[i]);
-            Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store);
-            typeof(Global).TypeInitializer.Invoke(null, null);
-            Licence.Paid = paid;
-            phone = Handset.Start(() => new App());
+            phone = TestPhone.Launch(store, paid);
             Do("wait 2000");
             Do("tap grdCap6");
             Do("pivot PV1 5");

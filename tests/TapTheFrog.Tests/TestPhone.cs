@@ -15,8 +15,12 @@ namespace TapTheFrog.Tests
     public static class TestPhone
     {
         /// <summary>Global's values as a new process starts with them (taken before any launch).</summary>
-        private static readonly Dictionary<PropertyInfo, object> freshGlobal =
-            typeof(Global).GetProperties(BindingFlags.Public | BindingFlags.Static).ToDictionary(p => p, p => p.GetValue(null));
+        private static readonly Dictionary<PropertyInfo, object> freshGlobal;
+
+        static TestPhone()
+        {
+            freshGlobal = typeof(Global).GetProperties(BindingFlags.Public | BindingFlags.Static).ToDictionary(p => p, p => p.GetValue(null));
+        }
 
         public static string NewStore()
         {
@@ -25,12 +29,13 @@ namespace TapTheFrog.Tests
             return dir;
         }
 
-        public static Handset Launch(string store = null)
+        /// <summary>Paid only when the test itself asks for it.</summary>
+        public static Handset Launch(string store = null, bool paid = false)
         {
             Environment.SetEnvironmentVariable("PHONE_STORE_DIR", store ?? NewStore());
             foreach (KeyValuePair<PropertyInfo, object> v in freshGlobal)
                 v.Key.SetValue(null, v.Value is int[] ? ((int[])v.Value).Clone() : v.Value);
-            Licence.Paid = false;
+            Licence.Paid = paid;
             if (!(WebRequest.DefaultWebProxy is WebProxy)) ServerFixture.NoServer();
             return Handset.Start(() => new App());
         }
