@@ -445,27 +445,6 @@ namespace TapTheFrog
                 ambienceInstanceEF.Play();
             }
         }
-        void LoadSoundEF2(string SoundFilePath2, out SoundEffect Sound2)
-        {
-            Sound2 = null;
-            try
-            {
-                StreamResourceInfo sri = App.GetResourceStream(new System.Uri(SoundFilePath2, UriKind.Relative));
-                Sound2 = SoundEffect.FromStream(sri.Stream);
-            }
-            catch (NullReferenceException) { }
-        }
-        void LoadSoundInstanceEF2(string SoundFilePath2, out SoundEffect Sound2, out SoundEffectInstance SoundInstance2)
-        {
-            Sound2 = null;
-            SoundInstance2 = null;
-            try
-            {
-                LoadSoundEF2(SoundFilePath2, out Sound2);
-                SoundInstance2 = Sound2.CreateInstance();
-            }
-            catch (NullReferenceException) { }
-        }
         /// <summary>
         /// One-shot playback for effects.
         /// </summary>
@@ -473,7 +452,7 @@ namespace TapTheFrog
         {
             if (Global.sound)
             {
-                LoadSoundInstanceEF2(filename2, out ambienceSoundEF2, out ambienceInstanceEF2);
+                LoadSoundInstanceEF(filename2, out ambienceSoundEF2, out ambienceInstanceEF2);
                 ambienceInstanceEF2.Volume = 1.0f;
                 ambienceInstanceEF2.IsLooped = false;
                 ambienceInstanceEF2.Play();
