@@ -45,21 +45,11 @@ namespace System.Windows
     {
         public string Path { get; private set; }
         public PropertyPath(string path, params object[] pathParameters) { Path = path; }
-        public PropertyPath(object parameter) { Path = parameter is DependencyProperty ? ((DependencyProperty)parameter).Name : parameter.ToString(); }
-    }
-
-    public class DependencyProperty
-    {
-        public string Name { get; private set; }
-        internal DependencyProperty(string name) { Name = name; }
     }
 
     public class DependencyObject
     {
-        internal readonly Dictionary<string, object> Attached = new Dictionary<string, object>();
         public Dispatcher Dispatcher { get { return Dispatcher.Current; } }
-        public object GetValue(DependencyProperty dp) { object v; return Attached.TryGetValue(dp.Name, out v) ? v : null; }
-        public void SetValue(DependencyProperty dp, object value) { Attached[dp.Name] = value; }
     }
 
     public class RoutedEventArgs : EventArgs

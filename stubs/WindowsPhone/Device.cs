@@ -93,7 +93,7 @@ namespace Microsoft.Phone.Info
             return propertyValue != null;
         }
 
-        public static object GetValue(string propertyName)
+        private static object GetValue(string propertyName)
         {
             if (propertyName != "DeviceUniqueId") return null;
             string seed = Environment.MachineName;

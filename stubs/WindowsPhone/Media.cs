@@ -191,32 +191,18 @@ namespace System.Windows.Media.Animation
 
 namespace PhoneStandIn
 {
-    /// <summary>Follows a property path such as "(UIElement.Projection).(PlaneProjection.RotationY)" and sets its last step.</summary>
+    /// <summary>Follows a plain property path such as "Angle" (or "A.B") and sets its last step.</summary>
     internal static class PropertyPaths
     {
         public static void Set(object target, string path, double value)
         {
-            if (target == null) return;
-            string[] steps = path.Replace("(", "").Replace(")", "").Split('.');
-            List<string> names = new List<string>();
-            for (int i = 0; i < steps.Length; i++)
-            {
-                // "Type.Property" pairs inside parentheses, or plain property names
-                if (path.Contains("(") && i + 1 < steps.Length && char.IsUpper(steps[i][0]) && IsTypeName(steps[i])) { names.Add(steps[i + 1]); i++; }
-                else names.Add(steps[i]);
-            }
+            string[] names = path.Split('.');
             object o = target;
-            for (int i = 0; i < names.Count - 1 && o != null; i++)
+            for (int i = 0; i < names.Length - 1 && o != null; i++)
                 o = o.GetType().GetProperty(names[i]).GetValue(o);
             if (o == null) return;
-            PropertyInfo p = o.GetType().GetProperty(names[names.Count - 1]);
+            PropertyInfo p = o.GetType().GetProperty(names[names.Length - 1]);
             if (p != null) p.SetValue(o, Convert.ChangeType(value, p.PropertyType));
-        }
-
-        private static bool IsTypeName(string s)
-        {
-            foreach (Type t in typeof(PropertyPaths).Assembly.GetTypes()) if (t.Name == s) return true;
-            return false;
         }
     }
 }

@@ -118,13 +118,8 @@ namespace PhoneStandIn
 
         private static void SetAttribute(object o, string name, string value, object component)
         {
-            if (name == "Class" || name == "Key") return;
-            if (name == "Name") { return; }
-            if (name.Contains("."))
-            {
-                if (o is DependencyObject) ((DependencyObject)o).Attached[name] = value;
-                return;
-            }
+            // attached values (shell:SystemTray.IsVisible) mean nothing to the stand-in
+            if (name == "Class" || name == "Key" || name == "Name" || name.Contains(".")) return;
             EventInfo ev = o.GetType().GetEvent(name);
             if (ev != null)
             {
@@ -147,7 +142,7 @@ namespace PhoneStandIn
         internal static object Convert(string value, Type t)
         {
             if (t == typeof(string) || t == typeof(object)) return value;
-            if (t == typeof(double)) return value == "Auto" ? double.NaN : double.Parse(value, CultureInfo.InvariantCulture);
+            if (t == typeof(double)) return double.Parse(value, CultureInfo.InvariantCulture);
             if (t == typeof(int)) return int.Parse(value, CultureInfo.InvariantCulture);
             if (t == typeof(bool)) return bool.Parse(value);
             if (t.IsEnum) return Enum.Parse(t, value);
@@ -158,10 +153,6 @@ namespace PhoneStandIn
             }
             if (t == typeof(ImageSource)) return new BitmapImage(new Uri(value, UriKind.RelativeOrAbsolute));
             if (t == typeof(Brush)) return new SolidColorBrush(ParseColor(value));
-            if (t == typeof(FontFamily)) return new FontFamily(value);
-            if (t == typeof(Duration)) return new Duration(TimeSpan.Parse(value, CultureInfo.InvariantCulture));
-            if (t == typeof(Nullable<double>)) return double.Parse(value, CultureInfo.InvariantCulture);
-            if (t == typeof(Point)) { string[] v = value.Split(','); return new Point(double.Parse(v[0], CultureInfo.InvariantCulture), double.Parse(v[1], CultureInfo.InvariantCulture)); }
             return null;
         }
 
