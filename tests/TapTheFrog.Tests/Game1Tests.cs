@@ -48,12 +48,7 @@ namespace TapTheFrog.Tests
 
         static double Clock(Handset phone)
         {
-            return double.Parse(phone.Find<TextBlock>("tblTimerb").Text, CultureInfo.InvariantCulture);
-        }
-
-        static bool Shown(Handset phone, string name)
-        {
-            return phone.Find<UIElement>(name).Visibility == Visibility.Visible;
+            return double.Parse(phone.Text("tblTimerb"), CultureInfo.InvariantCulture);
         }
 
         static string Picture(Handset phone, string name)
@@ -63,8 +58,8 @@ namespace TapTheFrog.Tests
 
         static void WaitForOffer(Handset phone)
         {
-            for (int i = 0; i < 60 && !Shown(phone, "grdAddTimeHD"); i++) phone.Do("wait 1000");
-            Assert.True(Shown(phone, "grdAddTimeHD"));
+            for (int i = 0; i < 60 && !phone.Shown("grdAddTimeHD"); i++) phone.Do("wait 1000");
+            Assert.True(phone.Shown("grdAddTimeHD"));
         }
 
         /// <summary>Plays boards until at least <paramref name="pops"/> frogs are popped, then waits for time-up and declines the bonus.</summary>
@@ -82,12 +77,12 @@ namespace TapTheFrog.Tests
         {
             Handset phone = AtGame1(TestPhone.NewStore());
             Assert.Equal(new[] { 3, 4, 11, 12 }, Board(phone));
-            Assert.Equal("20.00", phone.Find<TextBlock>("tblTimerb").Text);
+            Assert.Equal("20.00", phone.Text("tblTimerb"));
 
             phone.Do("tap imgEch3");
             Assert.Equal(new[] { 4, 11, 12 }, Board(phone));
             phone.Do("wait 550");
-            Assert.False(Shown(phone, "imgEch3"));
+            Assert.False(phone.Shown("imgEch3"));
             Assert.True(Clock(phone) < 20);
 
             phone.Do("tap imgEch4");
@@ -122,20 +117,20 @@ namespace TapTheFrog.Tests
             Handset phone = AtGame1(store);
             ClearBoard(phone);
             WaitForOffer(phone);
-            Assert.Equal("3", phone.Find<TextBlock>("tblAddTime2").Text);
+            Assert.Equal("3", phone.Text("tblAddTime2"));
 
             phone.Do("tap imgAddTime");
-            Assert.False(Shown(phone, "grdAddTime"));
+            Assert.False(phone.Shown("grdAddTime"));
             Assert.Equal("2", TestPhone.Read(store, "usertime.sys"));
             Assert.Equal(2, Global.UseClock);
             Assert.InRange(Clock(phone), 4.9, 5.1);
 
             phone.Do("wait 4000");
-            Assert.False(Shown(phone, "grdLevelComplete"));
+            Assert.False(phone.Shown("grdLevelComplete"));
             phone.Do("wait 2000");
             // The second time-up goes straight to the results, with no second offer.
-            Assert.False(Shown(phone, "grdAddTime"));
-            Assert.True(Shown(phone, "grdLevelComplete"));
+            Assert.False(phone.Shown("grdAddTime"));
+            Assert.True(phone.Shown("grdLevelComplete"));
             Assert.Equal("2", TestPhone.Read(store, "usertime.sys"));
         }
 
@@ -146,15 +141,15 @@ namespace TapTheFrog.Tests
             Handset phone = AtGame1(store);
             PlayToResults(phone, 27);
 
-            Assert.Equal("27", phone.Find<TextBlock>("tblScore2").Text);
-            Assert.Equal("27", phone.Find<TextBlock>("tblNumBestScore2").Text);
+            Assert.Equal("27", phone.Text("tblScore2"));
+            Assert.Equal("27", phone.Text("tblNumBestScore2"));
             Assert.Equal("27", TestPhone.Read(store, "highscorelevel1.sys"));
             Assert.Equal("27", TestPhone.Read(store, "Scorelevel1.sys"));
             Assert.Equal("27", TestPhone.Read(store, "AchievementsLV1Item12.sys"));
             Assert.EndsWith("z1.png", Picture(phone, "imgStar1"));
             Assert.EndsWith("nensao.png", Picture(phone, "imgStar2"));
-            Assert.Equal("1/25", phone.Find<TextBlock>("tblStar2").Text);
-            Assert.True(Shown(phone, "grdSubmit"));
+            Assert.Equal("1/25", phone.Text("tblStar2"));
+            Assert.True(phone.Shown("grdSubmit"));
 
             phone.Do("tap tblCancelSubmit1");
             Assert.Contains("page Page1", phone.Do("tap imgMenu"));
@@ -171,12 +166,12 @@ namespace TapTheFrog.Tests
             TestPhone.Launch(store).Do("wait 2000");
             TestPhone.Save(store, "highscorelevel1.sys", "19");
             Handset phone = AtGame1(store);
-            Assert.Equal("19", phone.Find<TextBlock>("tblNumBestScore2").Text);
+            Assert.Equal("19", phone.Text("tblNumBestScore2"));
             PlayToResults(phone, 4);
 
-            Assert.Equal("4", phone.Find<TextBlock>("tblScore2").Text);
+            Assert.Equal("4", phone.Text("tblScore2"));
             Assert.Equal("19", TestPhone.Read(store, "highscorelevel1.sys"));
-            Assert.False(Shown(phone, "grdSubmit"));
+            Assert.False(phone.Shown("grdSubmit"));
             Assert.EndsWith("nensao.png", Picture(phone, "imgStar1"));
         }
 
@@ -187,7 +182,7 @@ namespace TapTheFrog.Tests
             Handset phone = AtGame1(store);
             PlayToResults(phone, 170);
 
-            Assert.True(int.Parse(phone.Find<TextBlock>("tblScore2").Text) >= 170);
+            Assert.True(int.Parse(phone.Text("tblScore2")) >= 170);
             Assert.True(Global.AchievementsLV1Item3 >= 170);
             Assert.Equal(Global.AchievementsLV1Item3.ToString(), TestPhone.Read(store, "AchievementsLV1Item3.sys"));
             Assert.EndsWith("AchievementLV1Item3.png", Picture(phone, "imgAchievements3"));
@@ -200,30 +195,30 @@ namespace TapTheFrog.Tests
             Handset phone = AtGame1(TestPhone.NewStore());
             phone.Do("tap imgEch3");
             phone.Do("back");
-            Assert.True(Shown(phone, "grdPause"));
-            Assert.Equal("Countinue", phone.Find<TextBlock>("tblPauseMenu1B").Text);
+            Assert.True(phone.Shown("grdPause"));
+            Assert.Equal("Countinue", phone.Text("tblPauseMenu1B"));
             double paused = Clock(phone);
             phone.Do("wait 2000");
             Assert.Equal(paused, Clock(phone));
 
             phone.Do("back");
-            Assert.False(Shown(phone, "grdPause"));
+            Assert.False(phone.Shown("grdPause"));
             phone.Do("wait 1000");
             Assert.True(Clock(phone) < paused);
 
             phone.Do("tap imgHelp");
-            Assert.Equal("Pop as many frogs as you can!", phone.Find<TextBlock>("tblHelp2").Text);
+            Assert.Equal("Pop as many frogs as you can!", phone.Text("tblHelp2"));
             paused = Clock(phone);
             phone.Do("wait 1000");
             Assert.Equal(paused, Clock(phone));
             phone.Do("back");
-            Assert.False(Shown(phone, "grdHelp"));
+            Assert.False(phone.Shown("grdHelp"));
 
             PlayToResults(phone, 3);
-            Assert.True(Shown(phone, "grdSubmit"));
+            Assert.True(phone.Shown("grdSubmit"));
             Assert.Contains("page Game1", phone.Do("back") + phone.Do("show"));
-            Assert.False(Shown(phone, "grdSubmit"));
-            Assert.True(Shown(phone, "grdLevelComplete"));
+            Assert.False(phone.Shown("grdSubmit"));
+            Assert.True(phone.Shown("grdLevelComplete"));
             Assert.Contains("page Page1", phone.Do("back"));
         }
 
@@ -239,11 +234,11 @@ namespace TapTheFrog.Tests
             phone.Do("tap tblPauseMenu2B");
             phone.Do("wait 1200");
             Assert.Equal(new[] { 3, 4, 11, 12 }, Board(phone));
-            Assert.Equal("20.00", phone.Find<TextBlock>("tblTimerb").Text);
+            Assert.Equal("20.00", phone.Text("tblTimerb"));
 
             phone.Do("tap imgPause");
             Assert.Contains("page Page1", phone.Do("tap tblPauseMenu3B"));
-            Assert.True(Shown(phone, "grdLevel"));
+            Assert.True(phone.Shown("grdLevel"));
         }
 
         [Fact]
@@ -257,7 +252,7 @@ namespace TapTheFrog.Tests
                 phone.Do("type txtName Bob");
                 phone.Do("tap tblSubmitBtn1");
                 phone.Do("wait 1000");
-                Assert.False(Shown(phone, "grdSubmit"));
+                Assert.False(phone.Shown("grdSubmit"));
                 Assert.Contains("Bob^4^", TestPhone.Read(store, "scorelv1.sys"));
                 Assert.Contains("lbxScore {1. Bob 4", phone.Do("tap imgThanhTich") + phone.Do("wait 1000") + phone.Do("show"));
                 Assert.Contains("- grdScores", phone.Do("back"));
@@ -273,7 +268,7 @@ namespace TapTheFrog.Tests
             PlayToResults(phone, 4);
             phone.Do("type txtName Bob");
             Assert.Contains("[message] Error connecting to server", phone.Do("tap tblSubmitBtn1") + phone.Do("wait 1000"));
-            Assert.True(Shown(phone, "grdSubmit"));
+            Assert.True(phone.Shown("grdSubmit"));
             Assert.True(phone.Find<TextBlock>("tblSubmitBtn1").IsHitTestVisible);
             Assert.False(phone.Ended, phone.Failure?.ToString());
         }

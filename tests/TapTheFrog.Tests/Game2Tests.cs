@@ -33,11 +33,9 @@ namespace TapTheFrog.Tests
             Assert.IsType<Game2>(p.Page);
         }
 
-        private bool Shown(string name) { return p.Find<UIElement>(name).Visibility == Visibility.Visible; }
-        private string Text(string name) { return p.Find<TextBlock>(name).Text; }
-        private double Clock() { return double.Parse(Text("tblTimerb")); }
+        private double Clock() { return double.Parse(p.Text("tblTimerb")); }
         private string Picture(string name) { return Path.GetFileName(p.Find<Image>(name).Source.ToString()); }
-        private int[] Frogs() { return Enumerable.Range(1, 32).Where(i => Shown("imgEch" + i)).ToArray(); }
+        private int[] Frogs() { return Enumerable.Range(1, 32).Where(i => p.Shown("imgEch" + i)).ToArray(); }
         private char Colour(int i) { return Picture("imgEch" + i)[0]; }
 
         /// <summary>Paints the board one colour: taps every frog showing a centre frog's colour, centre first.</summary>
@@ -56,7 +54,7 @@ namespace TapTheFrog.Tests
             Open();
             Assert.Equal(new[] { 12, 13, 20, 21 }, Frogs());
             p.Do("wait 1000");
-            Assert.Equal("20.00", Text("tblTimerb"));
+            Assert.Equal("20.00", p.Text("tblTimerb"));
 
             var big = Frogs().GroupBy(Colour).OrderByDescending(g => g.Count()).First();
             int frog = big.First();
@@ -83,27 +81,27 @@ namespace TapTheFrog.Tests
             Open();
             Solve();
             p.Do("wait 26000");
-            Assert.True(Shown("grdAddTimeHD"));
-            Assert.Equal("3", Text("tblAddTime2"));
+            Assert.True(p.Shown("grdAddTimeHD"));
+            Assert.Equal("3", p.Text("tblAddTime2"));
             p.Do("tap imgAddTime");
             Assert.Equal("2", TestPhone.Read(store, "usertime.sys"));
-            Assert.Equal("5.00", Text("tblTimerb"));
+            Assert.Equal("5.00", p.Text("tblTimerb"));
 
             p.Do("wait 6000");
-            Assert.False(Shown("grdAddTime"));
-            Assert.True(Shown("grdLevelComplete"));
+            Assert.False(p.Shown("grdAddTime"));
+            Assert.True(p.Shown("grdLevelComplete"));
             p.Do("wait 2000");
-            string score = Text("tblScore2");
+            string score = p.Text("tblScore2");
             Assert.True(int.Parse(score) > 0);
             Assert.Equal(score, TestPhone.Read(store, "highscorelevel2.sys"));
             Assert.Equal(score, TestPhone.Read(store, "Scorelevel2.sys"));
             Assert.Equal(score, TestPhone.Read(store, "AchievementsLV2Item12.sys"));
-            Assert.Equal(score, Text("tblNumBestScore2"));
+            Assert.Equal(score, p.Text("tblNumBestScore2"));
             Assert.Equal("nensao.png", Picture("imgStar1"));
-            Assert.True(Shown("grdSubmit"));
+            Assert.True(p.Shown("grdSubmit"));
 
             p.Do("back");
-            Assert.False(Shown("grdSubmit"));
+            Assert.False(p.Shown("grdSubmit"));
             Assert.IsType<Game2>(p.Page);
             p.Do("back");
             Assert.IsType<Page1>(p.Page);
@@ -117,14 +115,14 @@ namespace TapTheFrog.Tests
             p.Do("wait 60000");
             p.Do("tap imgNoAddTime");
             p.Do("wait 30000");
-            int score = int.Parse(Text("tblScore2"));
+            int score = int.Parse(p.Text("tblScore2"));
             Assert.True(score >= 250, "score " + score);
             for (int i = 0; i < 5; i++)
                 Assert.Equal(score >= Global.ansao2[i] ? "z1.png" : "nensao.png", Picture("imgStar" + (i + 1)));
             Assert.True(Global.AchievementsLV2Item3 >= 250);
             Assert.Equal(Global.AchievementsLV2Item3.ToString(), TestPhone.Read(store, "AchievementsLV2Item3.sys"));
             Assert.Equal("AchievementLV2Item3.png", Picture("imgAchievements3"));
-            Assert.Equal("9/25", Text("tblStar2"));
+            Assert.Equal("9/25", p.Text("tblStar2"));
 
             p.Do("tap tblCancelSubmit1");
             Assert.Equal("4", TestPhone.Read(store, "usertime.sys"));
@@ -133,7 +131,7 @@ namespace TapTheFrog.Tests
 
             p.Do("tap imgMenu");
             Assert.IsType<Page1>(p.Page);
-            Assert.Equal("9/25", Text("tblStar2"));
+            Assert.Equal("9/25", p.Text("tblStar2"));
         }
 
         [Fact]
@@ -144,12 +142,12 @@ namespace TapTheFrog.Tests
             p.Do("wait 26000");
             p.Do("tap imgNoAddTime");
             p.Do("wait 2000");
-            Assert.True(Shown("grdLevelComplete"));
-            Assert.True(int.Parse(Text("tblScore2")) > 0);
+            Assert.True(p.Shown("grdLevelComplete"));
+            Assert.True(int.Parse(p.Text("tblScore2")) > 0);
             Assert.Equal("1000", TestPhone.Read(store, "highscorelevel2.sys"));
-            Assert.Equal("1000", Text("tblNumBestScore2"));
-            Assert.Equal(Text("tblScore2"), TestPhone.Read(store, "Scorelevel2.sys"));
-            Assert.False(Shown("grdSubmit"));
+            Assert.Equal("1000", p.Text("tblNumBestScore2"));
+            Assert.Equal(p.Text("tblScore2"), TestPhone.Read(store, "Scorelevel2.sys"));
+            Assert.False(p.Shown("grdSubmit"));
         }
 
         [Fact]
@@ -163,13 +161,13 @@ namespace TapTheFrog.Tests
             p.Do("wait 1000");
             Assert.Equal(paused, Clock());
             p.Do("back");
-            Assert.False(Shown("grdPause"));
+            Assert.False(p.Shown("grdPause"));
             p.Do("wait 500");
             Assert.True(Clock() < paused);
 
             p.Do("tap imgHelp");
-            Assert.True(Shown("grdHelp"));
-            Assert.Equal("Paint all the frogs one colour as fast as you can!", Text("tblHelp2"));
+            Assert.True(p.Shown("grdHelp"));
+            Assert.Equal("Paint all the frogs one colour as fast as you can!", p.Text("tblHelp2"));
             paused = Clock();
             p.Do("wait 500");
             Assert.Equal(paused, Clock());
@@ -178,26 +176,26 @@ namespace TapTheFrog.Tests
             Assert.True(Clock() < paused);
 
             p.Do("back");
-            Assert.True(Shown("grdPause"));
+            Assert.True(p.Shown("grdPause"));
             Assert.IsType<Game2>(p.Page);
             p.Do("tap imgMenuPause1");
-            Assert.False(Shown("grdPause"));
+            Assert.False(p.Shown("grdPause"));
 
             p.Do("tap imgPause");
             p.Do("tap imgMenuPause2");
             Assert.Equal(new[] { 12, 13, 20, 21 }, Frogs());
             p.Do("wait 500");
-            Assert.Equal("20.00", Text("tblTimerb"));
+            Assert.Equal("20.00", p.Text("tblTimerb"));
 
             p.Do("tap imgPause");
             p.Do("tap imgMenuPause3");
             Assert.IsType<Page1>(p.Page);
-            Assert.True(Shown("grdLevel"));
+            Assert.True(p.Shown("grdLevel"));
             Level2();
             p.Do("tap imgPause");
             p.Do("tap tblPauseMenu4B");
             Assert.IsType<Page1>(p.Page);
-            Assert.True(Shown("grdMainMenu"));
+            Assert.True(p.Shown("grdMainMenu"));
         }
 
         [Fact]
@@ -224,17 +222,17 @@ namespace TapTheFrog.Tests
                 p.Do("wait 26000");
                 p.Do("tap imgNoAddTime");
                 p.Do("wait 2000");
-                Assert.True(Shown("grdSubmit"));
+                Assert.True(p.Shown("grdSubmit"));
                 Assert.Contains("Please enter your name!", p.Do("tap tblSubmitBtn1"));
                 p.Do("type txtName Ann");
                 p.Do("tap tblSubmitBtn1");
                 p.Do("wait 100");
-                Assert.False(Shown("grdSubmit"));
-                string score = Text("tblScore2");
+                Assert.False(p.Shown("grdSubmit"));
+                string score = p.Text("tblScore2");
                 Assert.StartsWith("Ann^" + score + "^Vietnam", TestPhone.Read(store, "scorelv2.sys"));
 
                 p.Do("tap imgThanhTich");
-                Assert.True(Shown("grdScores"));
+                Assert.True(p.Shown("grdScores"));
                 var row = p.Find<ListBox>("lbxScore").Items.Cast<Game2.GetListData>().Single();
                 Assert.Equal("1. Ann", row.Title);
                 Assert.Equal(score, row.Score);

@@ -33,17 +33,15 @@ namespace TapTheFrog.Tests
             return phone;
         }
 
-        string Text(string name) { return phone.Find<TextBlock>(name).Text; }
         string Src(string name) { return "" + phone.Find<Image>(name).Source; }
-        double Clock() { return double.Parse(Text("tblTimerb"), CultureInfo.InvariantCulture); }
-        bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
+        double Clock() { return double.Parse(phone.Text("tblTimerb"), CultureInfo.InvariantCulture); }
 
         /// <summary>The rocks still to tap: (slot, number), smallest first.</summary>
         List<Tuple<int, int>> Rocks()
         {
             return Enumerable.Range(1, 12)
-                .Where(i => Shown("grdNumber" + i) && Shown("tblNumber" + i + "A"))
-                .Select(i => Tuple.Create(i, int.Parse(Text("tblNumber" + i + "B"))))
+                .Where(i => phone.Shown("grdNumber" + i) && phone.Shown("tblNumber" + i + "A"))
+                .Select(i => Tuple.Create(i, int.Parse(phone.Text("tblNumber" + i + "B"))))
                 .OrderBy(r => r.Item2).ToList();
         }
 
@@ -109,24 +107,24 @@ namespace TapTheFrog.Tests
             Open();
             Assert.Equal(30, Play(30));
             phone.Do("wait 60000");
-            Assert.True(Shown("grdAddTimeHD"));
+            Assert.True(phone.Shown("grdAddTimeHD"));
             phone.Do("tap imgAddTime");
             Assert.Equal("2", TestPhone.Read(store, "usertime.sys"));
-            Assert.Equal("5.00", Text("tblTimerb"));
-            Assert.False(Shown("grdAddTime"));
+            Assert.Equal("5.00", phone.Text("tblTimerb"));
+            Assert.False(phone.Shown("grdAddTime"));
 
             phone.Do("wait 6000");
-            Assert.False(Shown("grdAddTime"));
-            Assert.True(Shown("grdLevelComplete"));
+            Assert.False(phone.Shown("grdAddTime"));
+            Assert.True(phone.Shown("grdLevelComplete"));
             phone.Do("wait 2000");
-            Assert.Equal("30", Text("tblScore2"));
+            Assert.Equal("30", phone.Text("tblScore2"));
             Assert.EndsWith("z1.png", Src("imgStar2"));            // 30 reaches ansao3[1]
             Assert.EndsWith("nensao.png", Src("imgStar3"));        // not ansao3[2] = 50
             Assert.Equal("30", TestPhone.Read(store, "highscorelevel3.sys"));
             Assert.Equal("30", TestPhone.Read(store, "Scorelevel3.sys"));
             Assert.Equal("30", TestPhone.Read(store, "AchievementsLV3Item12.sys"));
-            Assert.Equal("12/25", Text("tblStar2"));
-            Assert.True(Shown("grdSubmit"));
+            Assert.Equal("12/25", phone.Text("tblStar2"));
+            Assert.True(phone.Shown("grdSubmit"));
 
             phone.Do("tap tblCancelSubmit1");
             phone.Do("wait 1000");
@@ -144,7 +142,7 @@ namespace TapTheFrog.Tests
             phone.Do("tap tblNumber" + Rocks()[0].Item1 + "A");
             phone.Do("wait 25000");
             Assert.Contains("You no longer bonus time to use!", phone.Do("tap imgAddTime"));
-            Assert.True(Shown("grdAddTime"));
+            Assert.True(phone.Shown("grdAddTime"));
             phone.Do("back");
             Assert.IsType<Page1>(phone.Page);
             Assert.Equal("0", TestPhone.Read(store, "highscorelevel3.sys"));
@@ -156,38 +154,38 @@ namespace TapTheFrog.Tests
             Open();
             phone.Do("tap tblNumber" + Rocks()[0].Item1 + "A");
             phone.Do("tap imgPause");
-            Assert.True(Shown("grdPause"));
-            Assert.False(Shown("grdNum"));
+            Assert.True(phone.Shown("grdPause"));
+            Assert.False(phone.Shown("grdNum"));
             double t = Clock();
             phone.Do("wait 1000");
             Assert.Equal(t, Clock());
             phone.Do("tap imgMenuPause1");
-            Assert.True(Shown("grdNum"));
+            Assert.True(phone.Shown("grdNum"));
             phone.Do("wait 500");
             Assert.True(Clock() < t);
 
             phone.Do("tap imgHelp");
-            Assert.True(Shown("grdHelp"));
-            Assert.False(Shown("grdNum"));
+            Assert.True(phone.Shown("grdHelp"));
+            Assert.False(phone.Shown("grdNum"));
             phone.Do("back");
-            Assert.False(Shown("grdHelp"));
-            Assert.True(Shown("grdNum"));
+            Assert.False(phone.Shown("grdHelp"));
+            Assert.True(phone.Shown("grdNum"));
             Assert.IsType<Game3>(phone.Page);
 
             phone.Do("back");
-            Assert.True(Shown("grdPause"));
+            Assert.True(phone.Shown("grdPause"));
             t = Clock();
             phone.Do("wait 500");
             Assert.Equal(t, Clock());
             phone.Do("back");
-            Assert.False(Shown("grdPause"));
+            Assert.False(phone.Shown("grdPause"));
             phone.Do("wait 500");
             Assert.True(Clock() < t);
 
             phone.Do("tap imgPause");
             phone.Do("tap imgMenuPause3");
             Assert.IsType<Page1>(phone.Page);
-            Assert.True(Shown("grdLevel"));
+            Assert.True(phone.Shown("grdLevel"));
         }
 
         [Fact]
@@ -195,7 +193,7 @@ namespace TapTheFrog.Tests
         {
             Open();
             Assert.True(Play(85) >= 85);
-            Assert.Equal("Ribbit Warrior", Text("tblUnlockAchivements2"));
+            Assert.Equal("Ribbit Warrior", phone.Text("tblUnlockAchivements2"));
             phone.Do("wait 90000");
             phone.Do("tap imgNoAddTime");
             phone.Do("wait 3000");
@@ -213,18 +211,18 @@ namespace TapTheFrog.Tests
                 phone.Do("wait 30000");
                 phone.Do("tap imgNoAddTime");
                 phone.Do("wait 2000");
-                Assert.True(Shown("grdSubmit"));
+                Assert.True(phone.Shown("grdSubmit"));
                 phone.Do("type txtName Minh");
                 phone.Do("tap tblSubmitBtn1");
                 phone.Do("wait 1000");
-                Assert.False(Shown("grdSubmit"));
+                Assert.False(phone.Shown("grdSubmit"));
                 Assert.Equal("3", server.Scores["3"][1][1]);
                 Assert.StartsWith("Lan^90^Vietnam", TestPhone.Read(store, "scorelv3.sys"));
 
                 Assert.Contains("lbxScore {1. Lan 90", phone.Do("tap imgThanhTich") + phone.Do("wait 1000"));
                 Assert.Contains("2. Minh 3", phone.Do("show"));
                 phone.Do("back");
-                Assert.False(Shown("grdScores"));
+                Assert.False(phone.Shown("grdScores"));
                 Assert.IsType<Game3>(phone.Page);
             }
         }
@@ -240,7 +238,7 @@ namespace TapTheFrog.Tests
             phone.Do("wait 2000");
             phone.Do("type txtName Minh");
             Assert.Contains("[message] Error connecting to server.", phone.Do("tap tblSubmitBtn1") + phone.Do("wait 1000"));
-            Assert.True(Shown("grdSubmit"));
+            Assert.True(phone.Shown("grdSubmit"));
             phone.Do("back");
             Assert.Contains("[message] Error connecting to server.", phone.Do("tap imgThanhTich") + phone.Do("wait 1000"));
             Assert.False(phone.Ended, phone.Failure?.ToString());

@@ -38,9 +38,7 @@ namespace TapTheFrog.Tests
             Assert.IsType<Game4>(phone.Page);
         }
 
-        string Text(string name) { return phone.Find<TextBlock>(name).Text; }
-        double Clock() { return double.Parse(Text("tblTimerb"), CultureInfo.InvariantCulture); }
-        bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
+        double Clock() { return double.Parse(phone.Text("tblTimerb"), CultureInfo.InvariantCulture); }
 
         /// <summary>The fruit picture standing at belt place k (0 is the one to match).</summary>
         Image Slot(int k)
@@ -102,26 +100,26 @@ namespace TapTheFrog.Tests
             Open();
             Feed(20);
             phone.Do("wait 30000");
-            Assert.True(Shown("grdAddTimeHD"));
+            Assert.True(phone.Shown("grdAddTimeHD"));
             phone.Do("tap tblAddTimeB2");
             Assert.Equal("2", TestPhone.Read(store, "usertime.sys"));
-            Assert.Equal("5.00", Text("tblTimerb"));
+            Assert.Equal("5.00", phone.Text("tblTimerb"));
 
             phone.Do("wait 6000");
-            Assert.False(Shown("grdAddTime"));
-            Assert.True(Shown("grdLevelComplete"));
+            Assert.False(phone.Shown("grdAddTime"));
+            Assert.True(phone.Shown("grdLevelComplete"));
             phone.Do("wait 2000");
-            Assert.Equal("20", Text("tblScore2"));
+            Assert.Equal("20", phone.Text("tblScore2"));
             Assert.EndsWith("z1.png", "" + phone.Find<Image>("imgStar1").Source);       // 20 reaches ansao4[0]
             Assert.EndsWith("nensao.png", "" + phone.Find<Image>("imgStar2").Source);   // not ansao4[1] = 30
             Assert.Equal("20", TestPhone.Read(store, "highscorelevel4.sys"));
             Assert.Equal("20", TestPhone.Read(store, "Scorelevel4.sys"));
             Assert.Equal("20", TestPhone.Read(store, "AchievementsLV4Item12.sys"));
-            Assert.Equal("13/25", Text("tblStar2"));
-            Assert.True(Shown("grdSubmit"));
+            Assert.Equal("13/25", phone.Text("tblStar2"));
+            Assert.True(phone.Shown("grdSubmit"));
 
             phone.Do("back");
-            Assert.False(Shown("grdSubmit"));
+            Assert.False(phone.Shown("grdSubmit"));
             phone.Do("back");
             Assert.IsType<Page1>(phone.Page);
         }
@@ -132,28 +130,28 @@ namespace TapTheFrog.Tests
             Open();
             Feed(1);
             phone.Do("tap imgPause");
-            Assert.True(Shown("grdPause"));
+            Assert.True(phone.Shown("grdPause"));
             double t = Clock();
             phone.Do("wait 1000");
             Assert.Equal(t, Clock());
             phone.Do("tap tblPauseMenu1B");
-            Assert.False(Shown("grdPause"));
+            Assert.False(phone.Shown("grdPause"));
             phone.Do("wait 500");
             Assert.True(Clock() < t);
 
             phone.Do("tap imgHelp");
-            Assert.True(Shown("grdHelp"));
+            Assert.True(phone.Shown("grdHelp"));
             t = Clock();
             phone.Do("wait 500");
             Assert.Equal(t, Clock());
             phone.Do("back");
-            Assert.False(Shown("grdHelp"));
+            Assert.False(phone.Shown("grdHelp"));
             Assert.IsType<Game4>(phone.Page);
 
             phone.Do("back");
-            Assert.True(Shown("grdPause"));
+            Assert.True(phone.Shown("grdPause"));
             phone.Do("back");
-            Assert.False(Shown("grdPause"));
+            Assert.False(phone.Shown("grdPause"));
 
             phone.Do("tap imgPause");
             phone.Do("tap imgMenuPause2");
@@ -163,7 +161,7 @@ namespace TapTheFrog.Tests
             phone.Do("tap imgPause");
             phone.Do("tap tblPauseMenu4B");
             Assert.IsType<Page1>(phone.Page);
-            Assert.True(Shown("grdMainMenu"));
+            Assert.True(phone.Shown("grdMainMenu"));
         }
 
         [Fact]
@@ -177,18 +175,18 @@ namespace TapTheFrog.Tests
                 phone.Do("wait 30000");
                 phone.Do("tap imgNoAddTime");
                 phone.Do("wait 2000");
-                Assert.True(Shown("grdSubmit"));
+                Assert.True(phone.Shown("grdSubmit"));
                 phone.Do("type txtName Minh");
                 phone.Do("tap tblSubmitBtn1");
                 phone.Do("wait 1000");
-                Assert.False(Shown("grdSubmit"));
+                Assert.False(phone.Shown("grdSubmit"));
                 Assert.Equal("3", server.Scores["4"][1][1]);
                 Assert.StartsWith("Lan^90^Vietnam", TestPhone.Read(store, "scorelv4.sys"));
 
                 Assert.Contains("lbxScore {1. Lan ", phone.Do("tap imgThanhTich") + phone.Do("wait 1000"));
                 Assert.Contains("| 2. Minh ", phone.Do("show"));
                 phone.Do("back");
-                Assert.False(Shown("grdScores"));
+                Assert.False(phone.Shown("grdScores"));
                 Assert.IsType<Game4>(phone.Page);
             }
         }
@@ -204,7 +202,7 @@ namespace TapTheFrog.Tests
             phone.Do("wait 2000");
             phone.Do("type txtName Minh");
             Assert.Contains("[message] Error connecting to server.", phone.Do("tap tblSubmitBtn1") + phone.Do("wait 1000"));
-            Assert.True(Shown("grdSubmit"));
+            Assert.True(phone.Shown("grdSubmit"));
             phone.Do("back");
             Assert.Contains("[message] Error connecting to server.", phone.Do("tap imgThanhTich") + phone.Do("wait 1000"));
             Assert.False(phone.Ended, phone.Failure?.ToString());

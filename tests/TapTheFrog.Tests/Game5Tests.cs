@@ -36,8 +36,6 @@ namespace TapTheFrog.Tests
 
         string Stored(string name) { return TestPhone.Read(store, name + ".sys"); }
         string Do(string cmd) { return phone.Do(cmd); }
-        bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
-        string Text(string name) { return phone.Find<TextBlock>(name).Text; }
         string Src(string name)
         {
             BitmapImage b = phone.Find<Image>(name).Source as BitmapImage;
@@ -72,15 +70,15 @@ namespace TapTheFrog.Tests
         // Lets the clock run out and waits for the bonus-clock offer.
         void TimeUp()
         {
-            for (int i = 0; i < 60 && !Shown("grdAddTimeHD"); i++) Do("wait 1000");
-            Assert.True(Shown("grdAddTimeHD"));
+            for (int i = 0; i < 60 && !phone.Shown("grdAddTimeHD"); i++) Do("wait 1000");
+            Assert.True(phone.Shown("grdAddTimeHD"));
         }
 
         void Results()
         {
             Do("tap imgNoAddTime");
             Do("wait 3000");
-            Assert.True(Shown("grdLevelComplete"));
+            Assert.True(phone.Shown("grdLevelComplete"));
         }
 
         [Fact]
@@ -88,7 +86,7 @@ namespace TapTheFrog.Tests
         {
             Open(paid: false);
             Assert.IsNotType<Game5>(phone.Page);
-            Assert.True(Shown("grdBuy"));
+            Assert.True(phone.Shown("grdBuy"));
         }
 
         [Fact]
@@ -100,12 +98,12 @@ namespace TapTheFrog.Tests
             Assert.Equal(3, Candies().Length);
             Assert.DoesNotContain(1, Candies());
             Do("wait 1000");
-            Assert.Equal("20.00", Text("tblTimerb"));   // the clock waits for the first tap
+            Assert.Equal("20.00", phone.Text("tblTimerb"));   // the clock waits for the first tap
             Do("tap imgBtn3");
-            Assert.True(Shown("imgX3"));
+            Assert.True(phone.Shown("imgX3"));
             Assert.Equal(1, Frog());
             Do("wait 1100");
-            Assert.False(Shown("imgX3"));
+            Assert.False(phone.Shown("imgX3"));
             Hop(1);
             Assert.Equal(1, Frog());
             Hop(6);
@@ -115,9 +113,9 @@ namespace TapTheFrog.Tests
             Hop(8);
             Assert.Equal(8, Frog());
             Do("tap imgBtn6");
-            Assert.True(Shown("imgX6"));
+            Assert.True(phone.Shown("imgX6"));
             Assert.Equal(8, Frog());
-            Assert.NotEqual("20.00", Text("tblTimerb"));
+            Assert.NotEqual("20.00", phone.Text("tblTimerb"));
         }
 
         [Fact]
@@ -126,13 +124,13 @@ namespace TapTheFrog.Tests
             Open();
             Eat(2);
             Assert.Single(Candies());
-            double clock = double.Parse(Text("tblTimera"));
+            double clock = double.Parse(phone.Text("tblTimera"));
             Eat(1);
             Assert.Equal(3, Candies().Length);
             Assert.DoesNotContain(Frog(), Candies());
             Do("wait 150");
-            Assert.True(Shown("imgInsertTimer"));
-            Assert.True(double.Parse(Text("tblTimera")) > clock + 0.5);
+            Assert.True(phone.Shown("imgInsertTimer"));
+            Assert.True(double.Parse(phone.Text("tblTimera")) > clock + 0.5);
         }
 
         [Fact]
@@ -141,17 +139,17 @@ namespace TapTheFrog.Tests
             Open();
             Hop(1);
             Do("wait 20150");
-            Assert.True(Shown("grdTimeUp"));
+            Assert.True(phone.Shown("grdTimeUp"));
             Do("wait 800");
-            Assert.True(Shown("grdAddTimeHD"));
-            Assert.Equal("3", Text("tblAddTime2"));
+            Assert.True(phone.Shown("grdAddTimeHD"));
+            Assert.Equal("3", phone.Text("tblAddTime2"));
             Do("tap imgAddTime");
-            Assert.False(Shown("grdAddTime"));
-            Assert.Equal("5.00", Text("tblTimerb"));
+            Assert.False(phone.Shown("grdAddTime"));
+            Assert.Equal("5.00", phone.Text("tblTimerb"));
             Assert.Equal("2", Stored("usertime"));
             Do("wait 5200");
-            Assert.False(Shown("grdTimeUp"));
-            Assert.True(Shown("grdLevelComplete"));
+            Assert.False(phone.Shown("grdTimeUp"));
+            Assert.True(phone.Shown("grdLevelComplete"));
         }
 
         [Fact]
@@ -161,8 +159,8 @@ namespace TapTheFrog.Tests
             Hop(1);
             TimeUp();
             Assert.Contains("You no longer bonus time to use!", Do("tap imgAddTime"));
-            Assert.True(Shown("grdAddTime"));
-            Assert.Equal("0.00", Text("tblTimerb"));
+            Assert.True(phone.Shown("grdAddTime"));
+            Assert.Equal("0.00", phone.Text("tblTimerb"));
             Assert.Equal("0", Stored("usertime"));
         }
 
@@ -173,15 +171,15 @@ namespace TapTheFrog.Tests
             Eat(20);
             TimeUp();
             Results();
-            Assert.Equal("20", Text("tblScore2"));
+            Assert.Equal("20", phone.Text("tblScore2"));
             Assert.EndsWith("z1.png", Src("imgStar1"));
             Assert.EndsWith("nensao.png", Src("imgStar2"));
-            Assert.Equal("21/25", Text("tblStar2"));
-            Assert.Equal("20", Text("tblNumBestScore2"));
+            Assert.Equal("21/25", phone.Text("tblStar2"));
+            Assert.Equal("20", phone.Text("tblNumBestScore2"));
             Assert.Equal("20", Stored("highscorelevel5"));
             Assert.Equal("20", Stored("Scorelevel5"));
             Assert.Equal("20", Stored("AchievementsLV5Item12"));
-            Assert.True(Shown("grdSubmit"));
+            Assert.True(phone.Shown("grdSubmit"));
         }
 
         [Fact]
@@ -191,11 +189,11 @@ namespace TapTheFrog.Tests
             Eat(3);
             TimeUp();
             Results();
-            Assert.Equal("3", Text("tblScore2"));
+            Assert.Equal("3", phone.Text("tblScore2"));
             Assert.EndsWith("nensao.png", Src("imgStar1"));
             Assert.Equal("30", Stored("highscorelevel5"));
             Assert.Equal("3", Stored("AchievementsLV5Item12"));
-            Assert.False(Shown("grdSubmit"));
+            Assert.False(phone.Shown("grdSubmit"));
         }
 
         [Fact]
@@ -203,15 +201,15 @@ namespace TapTheFrog.Tests
         {
             Open(candiesTotal: "299");
             Eat(1);
-            Assert.True(Shown("GrdUnlockAchivements"));
-            Assert.Equal("Candy Frog", Text("tblUnlockAchivements2"));
+            Assert.True(phone.Shown("GrdUnlockAchivements"));
+            Assert.Equal("Candy Frog", phone.Text("tblUnlockAchivements2"));
             Assert.Equal("300", Stored("AchievementsLV5Item12"));
             Eat(8);
             Do("wait 100");
-            Assert.Equal("Sweet Gobbler", Text("tblUnlockAchivements2"));
+            Assert.Equal("Sweet Gobbler", phone.Text("tblUnlockAchivements2"));
             Assert.Equal("9", Stored("AchievementsLV5Item4"));
             Do("tap imgUnlock");
-            Assert.False(Shown("GrdUnlockAchivements"));
+            Assert.False(phone.Shown("GrdUnlockAchivements"));
         }
 
         [Fact]
@@ -222,10 +220,10 @@ namespace TapTheFrog.Tests
             TimeUp();
             Results();
             Assert.EndsWith("z1.png", Src("imgStar3"));
-            Assert.Equal("23/25", Text("tblStar2"));
+            Assert.Equal("23/25", phone.Text("tblStar2"));
             Assert.Equal("3", Stored("usertime"));
             Do("tap tblCancelSubmit1");
-            Assert.False(Shown("grdSubmit"));
+            Assert.False(phone.Shown("grdSubmit"));
             Assert.Equal("4", Stored("usertime"));
             double left = At("imgNewLevelUnLock").Left;
             Do("wait 300");
@@ -240,34 +238,34 @@ namespace TapTheFrog.Tests
             Hop(1);
             Do("tap imgPause");
             Assert.Contains("Countinue", Do("show"));
-            string t = Text("tblTimerb");
+            string t = phone.Text("tblTimerb");
             Do("wait 1000");
-            Assert.Equal(t, Text("tblTimerb"));
+            Assert.Equal(t, phone.Text("tblTimerb"));
             Do("tap tblPauseMenu1B");
             Do("wait 1000");
-            Assert.NotEqual(t, Text("tblTimerb"));
+            Assert.NotEqual(t, phone.Text("tblTimerb"));
             Do("tap imgHelp");
             Assert.Contains("Eat as much candy as you can!", Do("show"));
-            t = Text("tblTimerb");
+            t = phone.Text("tblTimerb");
             Do("wait 1000");
-            Assert.Equal(t, Text("tblTimerb"));
+            Assert.Equal(t, phone.Text("tblTimerb"));
             Do("tap imgBgHelp");
-            Assert.False(Shown("grdHelp"));
+            Assert.False(phone.Shown("grdHelp"));
             Do("tap imgPause");
             Do("tap imgMenuPause2");   // restart: clock back to 20 and waiting for a tap
-            Assert.False(Shown("grdPause"));
+            Assert.False(phone.Shown("grdPause"));
             Do("wait 1000");
-            Assert.Equal("20.00", Text("tblTimerb"));
+            Assert.Equal("20.00", phone.Text("tblTimerb"));
             Do("tap imgPause");
             Do("tap tblPauseMenu3B");
             Assert.IsType<Page1>(phone.Page);
-            Assert.True(Shown("grdLevel"));
+            Assert.True(phone.Shown("grdLevel"));
             Do("pivot PV1 4");
             Do("tap Level5");
             Do("tap imgPause");
             Do("tap imgMenuPause4");
             Assert.IsType<Page1>(phone.Page);
-            Assert.True(Shown("grdMainMenu"));
+            Assert.True(phone.Shown("grdMainMenu"));
         }
 
         [Fact]
@@ -276,22 +274,22 @@ namespace TapTheFrog.Tests
             Open(cache: "ann^50^Lumia~bob^40^HTC");
             Hop(1);
             Do("back");
-            Assert.True(Shown("grdPause"));
+            Assert.True(phone.Shown("grdPause"));
             Do("back");
-            Assert.False(Shown("grdPause"));
+            Assert.False(phone.Shown("grdPause"));
             Assert.IsType<Game5>(phone.Page);
             Eat(1);
             TimeUp();
             Results();
-            Assert.True(Shown("grdSubmit"));
+            Assert.True(phone.Shown("grdSubmit"));
             Do("back");
-            Assert.False(Shown("grdSubmit"));
+            Assert.False(phone.Shown("grdSubmit"));
             Do("tap imgThanhTich");
-            Assert.True(Shown("grdScores"));
+            Assert.True(phone.Shown("grdScores"));
             Assert.Equal(2, phone.Find<ListBox>("lbxScore").Items.Count);
             Assert.Contains("1. ann", Do("show"));
             Do("back");
-            Assert.False(Shown("grdScores"));
+            Assert.False(phone.Shown("grdScores"));
             Assert.IsType<Game5>(phone.Page);
             Do("back");
             Assert.IsType<Page1>(phone.Page);
@@ -315,7 +313,7 @@ namespace TapTheFrog.Tests
             TimeUp();
             Results();
             Assert.Contains("Please enter your name!", Do("tap tblSubmitBtn1"));
-            Assert.True(Shown("grdSubmit"));
+            Assert.True(phone.Shown("grdSubmit"));
         }
 
         // Online jobs: last, against the server stand-in (stubs/ScoreServer).
@@ -333,7 +331,7 @@ namespace TapTheFrog.Tests
                 Do("tap tblSubmitBtn1");
                 Do("wait 1000");
                 Assert.False(phone.Ended, phone.Failure?.ToString());
-                Assert.False(Shown("grdSubmit"));
+                Assert.False(phone.Shown("grdSubmit"));
                 Assert.Equal(2, server.Asked.FindAll(p => p.EndsWith("sendscore.php")).Count);
                 Assert.StartsWith("Minh^9^", Stored("scorelv5"));
                 Assert.Contains("Lan^3^", Stored("scorelv5"));
@@ -369,7 +367,7 @@ namespace TapTheFrog.Tests
             Results();
             Do("type txtName Lan");
             Assert.Contains("[message] Error connecting to server.", Do("tap tblSubmitBtn1") + Do("wait 1000"));
-            Assert.True(Shown("grdSubmit"));
+            Assert.True(phone.Shown("grdSubmit"));
             Do("tap tblCancelSubmit1");
             Assert.Contains("[message] Error connecting to server.", Do("tap imgThanhTich") + Do("wait 1000"));
             Assert.False(phone.Ended, phone.Failure?.ToString());

@@ -30,7 +30,6 @@ namespace TapTheFrog.Tests
         public void Dispose() { Licence.Paid = false; }
 
         string Do(string cmd) { return phone.Do(cmd); }
-        bool Shown(string name) { return phone.Find<UIElement>(name).Visibility == Visibility.Visible; }
         double Left(string grid) { return phone.Find<Grid>(grid).Margin.Left; }
         void Tap(string frog, int times) { for (int i = 0; i < times; i++) Do("tap " + frog); }
 
@@ -39,7 +38,7 @@ namespace TapTheFrog.Tests
         {
             Open(paid: false);
             Assert.IsNotType<Game6>(phone.Page);
-            Assert.True(Shown("grdBuy"));
+            Assert.True(phone.Shown("grdBuy"));
         }
 
         [Fact]
@@ -62,16 +61,16 @@ namespace TapTheFrog.Tests
             Open();
             Tap("imgSumo1", 8);
             Do("wait 1000");
-            Assert.False(Shown("grdRedWins"));
+            Assert.False(phone.Shown("grdRedWins"));
             Tap("imgSumo1", 1);
             Do("wait 200");
             Assert.True(Left("grdSumo2") > 397 + 150);   // slides off to the right
-            Assert.False(Shown("grdRedWins"));
+            Assert.False(phone.Shown("grdRedWins"));
             Do("wait 1000");
             string seen = Do("show");
             Assert.Contains("Red wins!", seen);
-            Assert.True(Shown("grdRedWins"));
-            Assert.False(Shown("grdBlueWins"));
+            Assert.True(phone.Shown("grdRedWins"));
+            Assert.False(phone.Shown("grdBlueWins"));
             Assert.Equal(90, ((System.Windows.Media.RotateTransform)phone.Find<Grid>("grdSumo2").RenderTransform).Angle);
         }
 
@@ -83,7 +82,7 @@ namespace TapTheFrog.Tests
             Do("wait 1200");
             string seen = Do("show");
             Assert.Contains("Blue wins!", seen);
-            Assert.True(Shown("grdBlueWins"));
+            Assert.True(phone.Shown("grdBlueWins"));
             Assert.True(Left("grdSumo1") < 81 - 150);      // slides off to the left
             Assert.Equal(-90, ((System.Windows.Media.RotateTransform)phone.Find<Grid>("grdSumo1").RenderTransform).Angle);
         }
@@ -95,12 +94,12 @@ namespace TapTheFrog.Tests
             Tap("imgSumo1", 1);
             Tap("imgSumo2", 1);
             Do("wait 19500");
-            Assert.False(Shown("grdDraw"));
+            Assert.False(phone.Shown("grdDraw"));
             Do("wait 800");
             string seen = Do("show");
             Assert.Contains("Draw!", seen);
-            Assert.Equal("0.00", phone.Find<TextBlock>("tblTimerb").Text);
-            Assert.False(Shown("grdRedWins") || Shown("grdBlueWins"));
+            Assert.Equal("0.00", phone.Text("tblTimerb"));
+            Assert.False(phone.Shown("grdRedWins") || phone.Shown("grdBlueWins"));
         }
 
         [Fact]
@@ -110,8 +109,8 @@ namespace TapTheFrog.Tests
             Tap("imgSumo2", 2);
             Tap("imgSumo1", 1);
             Do("wait 20300");
-            Assert.True(Shown("grdBlueWins"));
-            Assert.False(Shown("grdDraw"));
+            Assert.True(phone.Shown("grdBlueWins"));
+            Assert.False(phone.Shown("grdDraw"));
         }
 
         [Fact]
@@ -121,7 +120,7 @@ namespace TapTheFrog.Tests
             Tap("imgSumo1", 9);
             Do("wait 1200");
             Do("tap imgReplayRed");
-            Assert.False(Shown("grdRedWins"));
+            Assert.False(phone.Shown("grdRedWins"));
             Assert.Equal(81, Left("grdSumo1"));
             Assert.Equal(397, Left("grdSumo2"));
             Assert.Equal(0, ((System.Windows.Media.RotateTransform)phone.Find<Grid>("grdSumo2").RenderTransform).Angle);
@@ -130,7 +129,7 @@ namespace TapTheFrog.Tests
             Do("wait 20300");
             Do("tap imgMenuBlue");
             Assert.IsType<Page1>(phone.Page);
-            Assert.True(Shown("grdMainMenu"));
+            Assert.True(phone.Shown("grdMainMenu"));
         }
 
         [Fact]
@@ -139,19 +138,19 @@ namespace TapTheFrog.Tests
             Open();
             Tap("imgSumo1", 1);
             Do("tap imgPause");
-            string t = phone.Find<TextBlock>("tblTimerb").Text;
+            string t = phone.Text("tblTimerb");
             Do("wait 1000");
-            Assert.Equal(t, phone.Find<TextBlock>("tblTimerb").Text);
+            Assert.Equal(t, phone.Text("tblTimerb"));
             Do("tap tblPauseMenu1B");
-            Assert.False(Shown("grdPause"));
+            Assert.False(phone.Shown("grdPause"));
             Do("wait 1000");
-            Assert.NotEqual(t, phone.Find<TextBlock>("tblTimerb").Text);
+            Assert.NotEqual(t, phone.Text("tblTimerb"));
             Do("tap imgPause");
             Do("tap imgMenuPause2");
-            Assert.False(Shown("grdPause"));
+            Assert.False(phone.Shown("grdPause"));
             Assert.Equal(81, Left("grdSumo1"));
             Do("wait 20300");
-            Assert.True(Shown("grdDraw"));
+            Assert.True(phone.Shown("grdDraw"));
         }
 
         [Fact]
@@ -161,13 +160,13 @@ namespace TapTheFrog.Tests
             Tap("imgSumo2", 1);
             Do("tap imgHelp");
             Assert.Contains("Two player mode.", Do("show"));
-            string t = phone.Find<TextBlock>("tblTimerb").Text;
+            string t = phone.Text("tblTimerb");
             Do("wait 1000");
-            Assert.Equal(t, phone.Find<TextBlock>("tblTimerb").Text);
+            Assert.Equal(t, phone.Text("tblTimerb"));
             Do("tap imgBgHelp");
-            Assert.False(Shown("grdHelp"));
+            Assert.False(phone.Shown("grdHelp"));
             Do("wait 500");
-            Assert.NotEqual(t, phone.Find<TextBlock>("tblTimerb").Text);
+            Assert.NotEqual(t, phone.Text("tblTimerb"));
         }
 
         [Fact]
@@ -177,14 +176,14 @@ namespace TapTheFrog.Tests
             Do("tap imgPause");
             Do("tap imgMenuPause3");
             Assert.IsType<Page1>(phone.Page);
-            Assert.True(Shown("grdLevel"));
+            Assert.True(phone.Shown("grdLevel"));
             Do("pivot PV1 5");
             Do("tap Level6");
             Assert.IsType<Game6>(phone.Page);
             Do("tap imgPause");
             Do("tap tblPauseMenu4B");
             Assert.IsType<Page1>(phone.Page);
-            Assert.True(Shown("grdMainMenu"));
+            Assert.True(phone.Shown("grdMainMenu"));
         }
 
         [Fact]

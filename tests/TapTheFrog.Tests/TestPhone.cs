@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Windows;
+using System.Windows.Controls;
 using PhoneStandIn;
 using Xunit;
 
@@ -50,6 +52,16 @@ namespace TapTheFrog.Tests
         public static string Read(string store, string file)
         {
             return File.ReadAllText(Path.Combine(store, "TapTheFrog", file)).Trim();
+        }
+
+        public static bool Shown(this Handset phone, string name)
+        {
+            return phone.Find<UIElement>(name).Visibility == Visibility.Visible;
+        }
+
+        public static string Text(this Handset phone, string name)
+        {
+            return phone.Find<TextBlock>(name).Text;
         }
 
         /// <summary>Launch, let the loading screen run, and open the level selection with the frog.</summary>
