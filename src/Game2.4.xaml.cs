@@ -96,6 +96,8 @@ namespace TapTheFrog
             _timerGame.Stop();
             _timerInsertTimer.Stop();
             _timerReloadLevel.Stop();
+            // A cleared board disables the frogs until the reload's last tick, stopped just above.
+            EnableFrog();
             FrogTapOK = 0;
             countaddTime = 0;
             // The countdown starts at 20 seconds and shows as "20.00" with the "#0.00" format.

@@ -520,6 +520,9 @@ namespace TapTheFrog
             MyStory2 = new Storyboard();//khởi tạo bộ lưu
             TapFrogA = 0;
             TapFrogB = 0;
+            _timerKnockout1.Stop(); _timerKnockout2.Stop();
+            countKnockout1 = 0;
+            countKnockout2 = 0;
             // These are the starting ring positions. Tap and knockout movement is applied relative
             // to these margins.
             grdSumo2.Margin = new Thickness(397, 81, 83, 29);

@@ -2264,6 +2264,15 @@ namespace TapTheFrog
             imgitemLV4.Source = new BitmapImage(new Uri("/TapTheFrog;component/Images/levellock.png", UriKind.Relative));
             imgitemLV5.Source = new BitmapImage(new Uri("/TapTheFrog;component/Images/levellock.png", UriKind.Relative));
             imgitemLV6.Source = new BitmapImage(new Uri("/TapTheFrog;component/Images/levellock6.png", UriKind.Relative));
+            foreach (Image img in new Image[] { imgAchie1_1, imgAchie1_2, imgAchie1_3, imgAchie1_4, imgAchie2_1, imgAchie2_2, imgAchie2_3, imgAchie2_4, imgAchie3_1, imgAchie3_2,
+                imgAchie3_3, imgAchie3_4, imgAchie4_1, imgAchie4_2, imgAchie4_3, imgAchie4_4, imgAchie5_1, imgAchie5_2, imgAchie5_3, imgAchie5_4 })
+                img.Source = new BitmapImage(new Uri("/TapTheFrog;component/Images/AchievementsNon.png", UriKind.Relative));
+            grdL2.Visibility = Visibility.Visible;
+            grdL3.Visibility = Visibility.Visible;
+            grdL4.Visibility = Visibility.Visible;
+            grdL5.Visibility = Visibility.Visible;
+            grdL6.Visibility = Visibility.Visible;
+            imgRate.Visibility = Visibility.Collapsed;
 
             CheckStar();
             grdReset.Visibility = Visibility.Collapsed;

@@ -199,6 +199,18 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
+        public void RestartWhileAClearedBoardIsReplacedLeavesTheNewBoardTappable()
+        {
+            Open();
+            Solve();
+            p.Do("tap imgPause");
+            p.Do("tap tblPauseMenu2B");
+            p.Do("wait 500");
+            Assert.Equal(new[] { 12, 13, 20, 21 }, Frogs());
+            Assert.DoesNotContain("no visible", p.Do("tap imgEch12"));
+        }
+
+        [Fact]
         public void IdleFrogsCroak()
         {
             Open();

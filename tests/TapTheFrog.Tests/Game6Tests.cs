@@ -154,6 +154,20 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
+        public void RestartDuringAKnockoutSlideStartsAFreshRound()
+        {
+            Open();
+            Tap("imgSumo1", 9);
+            Do("wait 100");
+            Do("tap imgPause");
+            Do("tap imgMenuPause2");
+            Do("wait 1000");
+            Assert.False(phone.Shown("grdDraw") || phone.Shown("grdRedWins") || phone.Shown("grdBlueWins"));
+            Assert.Equal(81, Left("grdSumo1"));
+            Assert.Equal(397, Left("grdSumo2"));
+        }
+
+        [Fact]
         public void HelpStopsTheClockUntilClosed()
         {
             Open();

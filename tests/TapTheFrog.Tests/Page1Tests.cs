@@ -139,6 +139,9 @@ namespace TapTheFrog.Tests
             Assert.Contains("tblStar1 \"0/25\"", menu);
             Assert.Contains("tblClock1 \"x3\"", menu);
             Assert.Contains("+ grdCap1", menu);
+            Assert.True(phone.Shown("grdL2"));
+            phone.Do("tap imgCup");
+            Assert.Contains("imgAchie1_3 (AchievementsNon.png)", phone.Do("show"));
         }
 
         [Fact]
