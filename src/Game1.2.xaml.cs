@@ -394,6 +394,8 @@ namespace TapTheFrog
                             Global.Cua = 6;
                             ShowNewLevelUnLock = true;
                         }
+                        // With the submit panel closed or never opened, the unlock is shown now.
+                        if (Backpage != 2) CheckShowNewLevelUnLock();
 
                         // This total of 25 comes from 5 levels with 5 stars each, as counted in
                         // CheckStar.

@@ -700,6 +700,7 @@ namespace TapTheFrog
         /// </summary>
         private void checkLocation()
         {
+            tblSubmitBtn1.IsHitTestVisible = false;
             WebClient webClientGetLocation;
             webClientGetLocation = new WebClient();
             webClientGetLocation.OpenReadCompleted += new OpenReadCompletedEventHandler(webClientGetLocation_OpenReadCompleted);
@@ -715,22 +716,25 @@ namespace TapTheFrog
                 contentReader = new StreamReader(e.Result);
 
                 string re = contentReader.ReadToEnd();
-                // The raw response is stored before parsing. From then on, later submits go
-                // straight to GoiDiem even if parsing failed.
-                Global.strLocation = re;
+                contentReader.Close();
 
                 // The country value is read at a fixed offset from the key. The key is 21
-                // characters long, so +27 skips 6 more characters, then 7 characters are taken and
-                // trimmed. A short or changed response makes Substring throw, and this lands in
-                // the catch with the connection message.
+                // characters long, so +27 skips 6 more characters, then the rest of that line is
+                // taken and trimmed. A response without the key lands in the catch with the
+                // connection message.
                 int start = (re.IndexOf(pockey) + 27);
+                if (start < 27) throw new FormatException();
 
-                string ss = re.Substring(start, 7).Trim();
+                string ss = re.Substring(start).Split('\n')[0].Trim();
                 Global.Location = ss;
+                // The raw response is stored only once parsed. From then on, later submits go
+                // straight to GoiDiem.
+                Global.strLocation = re;
                 GoiDiem();
             }
             catch
             { //loi ket noi
+                tblSubmitBtn1.IsHitTestVisible = true;
                 string MessageToshow = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
                 if(Global.lang=="vi")
                      MessageToshow = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";

@@ -117,6 +117,7 @@ namespace TapTheFrog
             else if (Backpage == 2)
             {
                 grdSubmit.Visibility = Visibility.Collapsed;
+                CheckShowNewLevelUnLock();
                 Backpage = 1;
                 e.Cancel = true;
             }

@@ -325,6 +325,8 @@ namespace TapTheFrog
                             Global.Cua = 6;
                             ShowNewLevelUnLock = true;
                         }
+                        // With the submit panel closed or never opened, the unlock is shown now.
+                        if (Backpage != 2) CheckShowNewLevelUnLock();
                         // 25 is the most stars possible: five levels with five stars each, as
                         // CheckStar counts them.
                         tblStar1.Text = Global.TotalStar.ToString() + "/25";

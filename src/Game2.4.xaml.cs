@@ -55,6 +55,7 @@ namespace TapTheFrog
                 else if (Backpage == 2)
                 {
                     grdSubmit.Visibility = Visibility.Collapsed;
+                    CheckShowNewLevelUnLock();
                     // Going back from submit or scores returns to the level-complete board, not to
                     // play.
                     Backpage = 1;

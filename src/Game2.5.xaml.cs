@@ -259,6 +259,7 @@ namespace TapTheFrog
 
         private void checkLocation()
         {
+            tblSubmitBtn1.IsHitTestVisible = false;
             WebClient webClientGetLocation = new WebClient();
             webClientGetLocation.OpenReadCompleted += new OpenReadCompletedEventHandler(webClientGetLocation_OpenReadCompleted);
 
@@ -275,14 +276,17 @@ namespace TapTheFrog
                 StreamReader s = null;
                 s = new StreamReader(e.Result);
                 string ketqua = s.ReadToEnd();
-                Global.strLocation = ketqua;
+                s.Close();
                 int start = ketqua.IndexOf(Tag) + 27;
-                string lo = ketqua.Substring(start, 7).Trim();
+                if (start < 27) throw new FormatException();
+                string lo = ketqua.Substring(start).Split('\n')[0].Trim();
                 Global.Location = lo;
+                Global.strLocation = ketqua;
                 GoiDiem();
             }
             catch
             {
+                tblSubmitBtn1.IsHitTestVisible = true;
                 string noticeerror = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
                 if (Global.lang == "vi") noticeerror = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
                 MessageBox.Show(noticeerror);

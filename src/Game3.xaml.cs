@@ -328,6 +328,8 @@ namespace TapTheFrog
                             Global.Cua = 6;
                             ShowNewLevelUnLock = true;
                         }
+                        // With the submit panel closed or never opened, the unlock is shown now.
+                        if (Backpage != 2) CheckShowNewLevelUnLock();
 
                         
                         this.tblStar1.Text = Global.TotalStar.ToString() + "/25";
@@ -1282,6 +1284,7 @@ namespace TapTheFrog
             else if (Backpage == 2)
             {
                 this.grdSubmit.Visibility = Visibility.Collapsed;
+                CheckShowNewLevelUnLock();
                 Backpage = 1;
                 e.Cancel = true;
             }
@@ -1929,6 +1932,7 @@ namespace TapTheFrog
 
         private void checkLocation()
         {
+            this.tblSubmitBtn1.IsHitTestVisible = false;
             WebClient client = new WebClient();
             client.OpenReadCompleted += new OpenReadCompletedEventHandler(webClientGetLocation_OpenReadCompleted);
             client.OpenReadAsync(new Uri("http://scores.example/api/tapthefrog2/ip.php", UriKind.Absolute));
@@ -1942,14 +1946,17 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string data = sr.ReadToEnd();
-                Global.strLocation = data;
+                sr.Close();
                 int start = data.IndexOf(mavung) + 27;
-                string diadiem = data.Substring(start, 7).Trim();
+                if (start < 27) throw new FormatException();
+                string diadiem = data.Substring(start).Split('\n')[0].Trim();
                 Global.Location = diadiem;
+                Global.strLocation = data;
                 GoiDiem();
             }
             catch
             {
+                this.tblSubmitBtn1.IsHitTestVisible = true;
                 string TB = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
                 if (Global.lang == "vi") TB = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
 

@@ -416,6 +416,8 @@ namespace TapTheFrog
                             Global.Cua = 6;
                             ShowNewLevelUnLock = true;
                         }
+                        // With the submit panel closed or never opened, the unlock is shown now.
+                        if (Backpage != 2) CheckShowNewLevelUnLock();
                         tblStar1.Text = Global.TotalStar.ToString() + "/25";
                         tblStar2.Text = Global.TotalStar.ToString() + "/25";
                         #endregion
@@ -1003,6 +1005,7 @@ namespace TapTheFrog
                 else if (Backpage == 2)
                 {
                     grdSubmit.Visibility = Visibility.Collapsed;
+                    CheckShowNewLevelUnLock();
                     Backpage = 1;
                     e.Cancel = true;
                 }
@@ -1684,6 +1687,7 @@ namespace TapTheFrog
         }
         private void checkLocation()
         {
+            tblSubmitBtn1.IsHitTestVisible = false;
             WebClient webClientGetLocation = new WebClient();
             webClientGetLocation.OpenReadCompleted += new OpenReadCompletedEventHandler(webClientGetLocation_OpenReadCompleted);
             webClientGetLocation.OpenReadAsync(new Uri("http://scores.example/api/tapthefrog2/ip.php", System.UriKind.Absolute));
@@ -1697,14 +1701,17 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 String str = sr.ReadToEnd();
-                Global.strLocation = str;
+                sr.Close();
                 int Pos = str.IndexOf(sctr) + 27;
-                string sb = str.Substring(Pos, 7).Trim();
+                if (Pos < 27) throw new FormatException();
+                string sb = str.Substring(Pos).Split('\n')[0].Trim();
                 Global.Location = sb;
+                Global.strLocation = str;
                 this.GoiDiem();
             }
             catch
             {
+                tblSubmitBtn1.IsHitTestVisible = true;
                 if (Global.lang != "vi")
                     MessageBox.Show("Error connecting to server. May be the system is maintenance or connection problems on your network.");
                 else

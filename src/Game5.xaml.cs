@@ -389,7 +389,8 @@ namespace TapTheFrog
 
                     // At most one further door opens per result screen, even if TotalStar already
                     // meets several later DKMoKhoa thresholds. ShowNewLevelUnLock only marks the
-                    // unlock; the banner and the bonus clock follow when the submit panel closes.
+                    // unlock; the banner and the bonus clock follow below, or when the submit panel
+                    // closes.
                     if (Global.Cua == 1 && Global.TotalStar >= Global.DKMoKhoa[0])
                     {
                         Global.Cua = 2;
@@ -415,6 +416,8 @@ namespace TapTheFrog
                         Global.Cua = 6;
                         ShowNewLevelUnLock = true;
                     }
+                    // With the submit panel closed or never opened, the unlock is shown now.
+                    if (Backpage != 2) CheckShowNewLevelUnLock();
                     tblStar1.Text = Global.TotalStar + "/25";
                     tblStar2.Text = Global.TotalStar + "/25";
                 }
@@ -1790,6 +1793,7 @@ namespace TapTheFrog
                 else if (Backpage == 2)
                 {
                     grdSubmit.Visibility = Visibility.Collapsed;
+                    CheckShowNewLevelUnLock();
                     Backpage = 1;
                     e.Cancel = true;
                 }
@@ -2080,6 +2084,7 @@ namespace TapTheFrog
         /// </summary>
         private void checkLocation()
         {
+            tblSubmitBtn1.IsHitTestVisible = false;
             //Down Location
             WebClient webClientGetLocation = new WebClient();
             webClientGetLocation.OpenReadCompleted += new OpenReadCompletedEventHandler(webClientGetLocation_OpenReadCompleted);
@@ -2094,19 +2099,22 @@ namespace TapTheFrog
                 StreamReader reader = null;
                 reader = new StreamReader(e.Result);    // Get data from server and put values on Reader
                 String rowdata = reader.ReadToEnd();
-                Global.strLocation = rowdata;
+                reader.Close();
               
                 // The country name is read from the raw reply by position: it starts 6 characters
-                // after the end of the geoplugin_countryName tag, is 7 characters long, and is
-                // then trimmed.
+                // after the end of the geoplugin_countryName tag, runs to the end of its line, and
+                // is then trimmed. The reply is kept as fetched only once it is parsed.
                 int SearchTAGNumber = rowdata.IndexOf(searchTAG) + searchTAG.Length + 6;
-                String strBoThua = rowdata.Substring(SearchTAGNumber, 7);
+                if (SearchTAGNumber < searchTAG.Length + 6) throw new FormatException();
+                String strBoThua = rowdata.Substring(SearchTAGNumber).Split('\n')[0];
                 String strBoThuaTrim = strBoThua.Trim();
                 Global.Location = strBoThuaTrim;
+                Global.strLocation = rowdata;
                 GoiDiem(); // Update OK Send Server Score
             }
             catch
             {
+                tblSubmitBtn1.IsHitTestVisible = true;
                 String vi_hientrang = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
                 if (Global.lang == "vi")
                     vi_hientrang = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";

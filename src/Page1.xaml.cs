@@ -1095,10 +1095,12 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string s = sr.ReadToEnd();
-                Global.strLocation = s;
+                sr.Close();
                 int i = s.IndexOf(tempLocation) + 27;
-                string strCity = s.Substring(i, 7).Trim();
+                if (i < 27) throw new FormatException();
+                string strCity = s.Substring(i).Split('\n')[0].Trim();
                 Global.Location = strCity;
+                Global.strLocation = s;
             }
             catch
             {

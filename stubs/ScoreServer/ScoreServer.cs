@@ -67,8 +67,8 @@ namespace ScoreServer
             switch (u.AbsolutePath)
             {
                 case "/api/tapthefrog2/ip.php":
-                    // The game cuts 7 characters starting 27 after the start of the key.
-                    return "geoplugin_countryName    : " + Country.PadRight(7) + "\n";
+                    // The game reads the rest of the line starting 27 after the start of the key.
+                    return "geoplugin_countryName    : " + Country + "\n";
                 case "/api/tapthefrog2/sendscore.php":
                     lock (Scores)
                     {

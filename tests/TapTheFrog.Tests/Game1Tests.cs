@@ -261,6 +261,23 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
+        public void TheCountryLookedUpOnSubmitIsSentWholeWhenLongerThanSevenLetters()
+        {
+            ServerFixture.NoServer();
+            string store = TestPhone.NewStore();
+            Handset phone = AtGame1(store);   // the menu's look-up failed, so submit asks again
+            PlayToResults(phone, 4);
+            using (ScoreServer.Server server = ServerFixture.Start())
+            {
+                server.Country = "United States";
+                phone.Do("type txtName Bob");
+                phone.Do("tap tblSubmitBtn1");
+                phone.Do("wait 1000");
+                Assert.Contains("Bob^4^United States ", TestPhone.Read(store, "scorelv1.sys"));
+            }
+        }
+
+        [Fact]
         public void WithoutTheServerSubmitShowsTheErrorAndTheResultsStay()
         {
             ServerFixture.NoServer();

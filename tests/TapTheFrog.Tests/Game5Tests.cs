@@ -232,6 +232,22 @@ namespace TapTheFrog.Tests
         }
 
         [Fact]
+        public void TheBackKeyClosingSubmitAlsoOpensTheDoorAndGrantsAClock()
+        {
+            Open(best5: 40);
+            Eat(60);
+            TimeUp();
+            Results();
+            Do("back");
+            Assert.False(phone.Shown("grdSubmit"));
+            Assert.IsType<Game5>(phone.Page);
+            Assert.Equal("4", Stored("usertime"));
+            double left = At("imgNewLevelUnLock").Left;
+            Do("wait 300");
+            Assert.True(At("imgNewLevelUnLock").Left > left);
+        }
+
+        [Fact]
         public void PauseAndHelpHoldTheClockAndThePauseMenuWorks()
         {
             Open();
