@@ -851,6 +851,7 @@ namespace TapTheFrog
                 contentReader = new StreamReader(e.Result);
 
                 string re = contentReader.ReadToEnd();
+                contentReader.Close();
                 // An empty reply keeps the existing scorelv1.sys. A non-empty reply replaces it
                 // completely, with delete then create.
                 if ((re != ""))
@@ -861,6 +862,7 @@ namespace TapTheFrog
                     StreamWriter writer1 = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\" + filename1, FileMode.Create, appStorage));
                     writer1.WriteLine(re.Trim());
                     writer1.Close();
+                    appStorage.Dispose();
 
 
                     grdSubmit.Visibility = System.Windows.Visibility.Collapsed;
@@ -950,6 +952,7 @@ namespace TapTheFrog
                 StreamReader contentReader = null;
                 contentReader = new StreamReader(e.Result);
                 string re = contentReader.ReadToEnd();
+                contentReader.Close();
 
                 if ((re.Trim() != ""))
                 {
@@ -958,6 +961,7 @@ namespace TapTheFrog
                     StreamWriter writer1 = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\scorelv1.sys", FileMode.Create, appStorage));
                     writer1.WriteLine(re.Trim());
                     writer1.Close();
+                    appStorage.Dispose();
                     
                     LoadScore();
                 }

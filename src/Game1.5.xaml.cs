@@ -419,6 +419,7 @@ namespace TapTheFrog
             {
                 StreamResourceInfo sri = App.GetResourceStream(new System.Uri(SoundFilePath, UriKind.Relative));
                 Sound = SoundEffect.FromStream(sri.Stream);
+                sri.Stream.Close();
             }
             catch (NullReferenceException) { }
         }

@@ -592,6 +592,7 @@ namespace TapTheFrog
             {
                 StreamResourceInfo sri = App.GetResourceStream(new System.Uri(SoundFilePath, UriKind.Relative));
                 Sound = SoundEffect.FromStream(sri.Stream);
+                sri.Stream.Close();
             }
             catch (NullReferenceException) { }
         }
@@ -634,6 +635,7 @@ namespace TapTheFrog
             {
                 StreamResourceInfo sri = App.GetResourceStream(new System.Uri(SoundFilePath2, UriKind.Relative));
                 Sound2 = SoundEffect.FromStream(sri.Stream);
+                sri.Stream.Close();
             }
             catch (NullReferenceException) { }
         }

@@ -383,6 +383,7 @@ namespace TapTheFrog
                 StreamReader s = null;
                 s = new StreamReader(e.Result);
                 string ketqua = s.ReadToEnd();
+                s.Close();
                 if (ketqua != "")
                 {
                     IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForApplication();
@@ -392,6 +393,7 @@ namespace TapTheFrog
                         FileName, FileMode.CreateNew, isf));
                     aquadiscs.WriteLine(ketqua.Trim());
                     aquadiscs.Close();
+                    isf.Dispose();
                     grdSubmit.Visibility = Visibility.Collapsed;
                     CheckShowNewLevelUnLock();
                     Backpage = 1;
@@ -465,6 +467,7 @@ namespace TapTheFrog
                 StreamReader s = null;
                 s = new StreamReader(e.Result);
                 string ketqua = s.ReadToEnd();
+                s.Close();
                 if (ketqua.Trim() != "")
                 {
                     IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForApplication();
@@ -474,6 +477,7 @@ namespace TapTheFrog
 
                     aquadiscs.WriteLine(ketqua.Trim());
                     aquadiscs.Close();
+                    isf.Dispose();
                     LoadScore();
                 }
                 else

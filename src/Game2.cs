@@ -23,17 +23,17 @@ namespace TapTheFrog
         string vi_Help = "Sơn tất cả các chú ếch cùng một màu nhanh nhất có thể!";
         string en_Help = "Paint all the frogs one colour as fast as you can!";
         string[] vi_Text_NhiemVu = new string[] {"Frog Painter\nSơn tổng cộng 500 chú ếch trong \"Paint the Frog\".",
-                                                 "Master Frog Popper\nSơn tổng cộng 2000 chú ếch trong \"Paint the Frog\".",
+                                                 "Master Frog Painter\nSơn tổng cộng 2000 chú ếch trong \"Paint the Frog\".",
                                                  "Quick Frog Painter\nSơn 250 chú ếch trong một trò chơi \"Paint the Frog\".",
                                                  "Colorizer\nSơn 20 chú ếch trong 5 giây đầu tiên trong \"Paint the Frog\"."};
         string[] en_Text_NhiemVu = new string[] {"Frog Painter\nPaint 500 frogs total in \"Paint the Frog\".",
-                                                 "Master Frog Popper\nPaint 2000 frogs total in \"Paint the Frog\".",
+                                                 "Master Frog Painter\nPaint 2000 frogs total in \"Paint the Frog\".",
                                                  "Quick Frog Painter\nPaint 250 frogs in one \"Paint the Frog\" game.",
                                                  "Colorizer\nPaint 20 frogs in the first 5 seconds in \"Paint the Frog\"."};
         string vi_NhiemVu = "Ếch";
         string en_NhiemVu = "Frogs";
-        string[] vi_Text_UnlockAchievements = new string[] { "Frog Painter", "Master Frog Popper", "Quick Frog Painter", "Colorizer" };
-        string[] en_Text_UnlockAchievements = new string[] { "Frog Painter", "Master Frog Popper", "Quick Frog Painter", "Colorizer" };
+        string[] vi_Text_UnlockAchievements = new string[] { "Frog Painter", "Master Frog Painter", "Quick Frog Painter", "Colorizer" };
+        string[] en_Text_UnlockAchievements = new string[] { "Frog Painter", "Master Frog Painter", "Quick Frog Painter", "Colorizer" };
         string[] en_TextSubmit = new string[] { "Submit your best Scores", "Your name:", "Submit", "Cancel" };
         string[] vi_TextSubmit = new string[] { "Gởi điểm cao nhất của bạn", "Tên của bạn:", "Gởi điểm", "Hủy bỏ" };
 

@@ -1143,6 +1143,7 @@ namespace TapTheFrog
             {
                 var SoundFileStreamInfo = Application.GetResourceStream(new Uri(SoundFilePath, UriKind.Relative));
                 Sound = SoundEffect.FromStream(SoundFileStreamInfo.Stream);
+                SoundFileStreamInfo.Stream.Close();
             }
             catch (NullReferenceException)
             {
@@ -1188,6 +1189,7 @@ namespace TapTheFrog
             {
                 var SoundFileStreamInfo2 = Application.GetResourceStream(new Uri(SoundFilePath2, UriKind.Relative));
                 Sound2 = SoundEffect.FromStream(SoundFileStreamInfo2.Stream);
+                SoundFileStreamInfo2.Stream.Close();
             }
             catch (NullReferenceException)
             {
@@ -2057,6 +2059,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string data = sr.ReadToEnd();
+                sr.Close();
                 if (data != "")
                 {
                     IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
@@ -2066,6 +2069,7 @@ namespace TapTheFrog
                                                               FileMode.CreateNew, store));
                     sw.WriteLine(data.Trim());
                     sw.Close();
+                    store.Dispose();
 
                     this.grdSubmit.Visibility = Visibility.Collapsed;
                     CheckShowNewLevelUnLock();
@@ -2140,6 +2144,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string data = sr.ReadToEnd();
+                sr.Close();
                 if (data.Trim() != "")
                 {
                     IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
@@ -2149,6 +2154,7 @@ namespace TapTheFrog
                                                               FileMode.CreateNew, store));
                     sw.WriteLine(data.Trim());
                     sw.Close();
+                    store.Dispose();
                         LoadScore();
                 }
                 else

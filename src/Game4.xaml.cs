@@ -869,6 +869,7 @@ namespace TapTheFrog
             {
                 System.Windows.Resources.StreamResourceInfo stream = Application.GetResourceStream(new Uri(SoundFilePath, System.UriKind.Relative));
                 Sound = SoundEffect.FromStream(stream.Stream);
+                stream.Stream.Close();
             }
             catch (NullReferenceException) { }
         }
@@ -900,6 +901,7 @@ namespace TapTheFrog
             {
                 System.Windows.Resources.StreamResourceInfo stream = Application.GetResourceStream(new Uri(SoundFilePath2, System.UriKind.Relative));
                 Sound2 = SoundEffect.FromStream(stream.Stream);
+                stream.Stream.Close();
             }
             catch (NullReferenceException) { }
         }
@@ -931,6 +933,7 @@ namespace TapTheFrog
             {
                 System.Windows.Resources.StreamResourceInfo stream = Application.GetResourceStream(new Uri(SoundFilePath3, System.UriKind.Relative));
                 Sound3 = SoundEffect.FromStream(stream.Stream);
+                stream.Stream.Close();
             }
             catch (NullReferenceException) { }
         }
@@ -1065,6 +1068,7 @@ namespace TapTheFrog
             this.SpeedTimeUpShow = 30;
             this.SpeedInsertTimer = 30;
             this.SpeedTimerGame = 100;
+            this._timerGame.Interval = TimeSpan.FromMilliseconds(SpeedTimerGame);
             this.FrogTapOK = 0;
             this.countThanhTichSoConAnDuoc = 0;
             this.countSao = 0;
@@ -1798,6 +1802,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 String str = sr.ReadToEnd();
+                sr.Close();
                 if (str != "")
                 {
                     IsolatedStorageFile iso = IsolatedStorageFile.GetUserStoreForApplication();
@@ -1806,6 +1811,7 @@ namespace TapTheFrog
                     StreamWriter var_SaveValue = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\" + filename, FileMode.Create, iso));
                     var_SaveValue.WriteLine(str.Trim());
                     var_SaveValue.Close();
+                    iso.Dispose();
                     this.grdSubmit.Visibility = Visibility.Collapsed;
                     this.CheckShowNewLevelUnLock();
                     Backpage = 1;
@@ -1878,6 +1884,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 String str = sr.ReadToEnd();
+                sr.Close();
                 if (str.Trim() != "")
                 {
                     IsolatedStorageFile iso = IsolatedStorageFile.GetUserStoreForApplication();
@@ -1885,6 +1892,7 @@ namespace TapTheFrog
                     StreamWriter var_SaveValue = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\scorelv4.sys", FileMode.Create, iso));
                     var_SaveValue.WriteLine(str.Trim());
                     var_SaveValue.Close();
+                    iso.Dispose();
                     LoadScore();
                 }
                 else

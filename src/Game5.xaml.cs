@@ -722,7 +722,7 @@ namespace TapTheFrog
             countEchKeu++;
             if (countEchKeu > 14)
             {
-                countEchKeu = 1;
+                countEchKeu = 0;
                 _timerEchKeu.Stop();
             }
             else
@@ -1632,6 +1632,7 @@ namespace TapTheFrog
             {
                 System.Windows.Resources.StreamResourceInfo streamInfo = Application.GetResourceStream(new Uri(SoundFilePath, UriKind.Relative));
                 Sound = SoundEffect.FromStream(streamInfo.Stream);
+                streamInfo.Stream.Close();
             }
             catch (NullReferenceException)
             {
@@ -1676,6 +1677,7 @@ namespace TapTheFrog
             {
                 System.Windows.Resources.StreamResourceInfo streamInfo = Application.GetResourceStream(new Uri(SoundFilePath2, UriKind.Relative));
                 Sound2 = SoundEffect.FromStream(streamInfo.Stream);
+                streamInfo.Stream.Close();
             }
             catch (NullReferenceException)
             {
@@ -1720,6 +1722,7 @@ namespace TapTheFrog
             {
                 System.Windows.Resources.StreamResourceInfo streamInfo = Application.GetResourceStream(new Uri(SoundFilePath3, UriKind.Relative));
                 Sound3 = SoundEffect.FromStream(streamInfo.Stream);
+                streamInfo.Stream.Close();
             }
             catch (NullReferenceException)
             {
@@ -2225,6 +2228,7 @@ namespace TapTheFrog
                 StreamReader reader = null;
                 reader = new StreamReader(e.Result);    // Get data from server and put values on Reader
                 String strInforServer = reader.ReadToEnd();
+                reader.Close();
                 if (strInforServer != "")
                 {
                     IsolatedStorageFile isoStore = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
@@ -2233,6 +2237,7 @@ namespace TapTheFrog
                     StreamWriter writer = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\" + filename, FileMode.Create, isoStore));
                     writer.WriteLine(strInforServer.Trim());
                     writer.Close();
+                    isoStore.Dispose();
                     grdSubmit.Visibility = Visibility.Collapsed;
                     CheckShowNewLevelUnLock();  // Update New Level Complete
                     Backpage = 1;
@@ -2309,6 +2314,7 @@ namespace TapTheFrog
                 StreamReader reader = null;
                 reader = new StreamReader(e.Result);    // Get data from server and put values on Reader
                 String strInforServer = reader.ReadToEnd();
+                reader.Close();
                 if (strInforServer.Trim() != "")
                 {
                     IsolatedStorageFile isoStore = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
@@ -2317,6 +2323,7 @@ namespace TapTheFrog
                     StreamWriter writer = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\" + filename, FileMode.Create, isoStore));
                     writer.WriteLine(strInforServer.Trim());
                     writer.Close();
+                    isoStore.Dispose();
                     LoadScore();
                 }
                 else

@@ -284,6 +284,7 @@ namespace TapTheFrog
             {
                 var stream = App.GetResourceStream(new Uri(SoundFilePath, UriKind.Relative));
                 Sound = SoundEffect.FromStream(stream.Stream);
+                stream.Stream.Close();
             }
             catch (NullReferenceException nre)
             {
@@ -332,6 +333,7 @@ namespace TapTheFrog
             {
                 var stream = App.GetResourceStream(new Uri(SoundFilePath2, UriKind.Relative));
                 Sound2 = SoundEffect.FromStream(stream.Stream);
+                stream.Stream.Close();
             }
             catch (NullReferenceException nre)
             {
@@ -377,6 +379,7 @@ namespace TapTheFrog
             {
                 var stream = App.GetResourceStream(new Uri(SoundFilePath3, UriKind.Relative));
                 Sound3 = SoundEffect.FromStream(stream.Stream);
+                stream.Stream.Close();
             }
             catch (NullReferenceException nre)
             {

@@ -91,8 +91,8 @@ namespace TapTheFrog
             "Paint 250 frogs in one \"Paint the Frog\" game.",
             "Paint 20 frogs in the first 5 seconds in \"Paint the Frog\"."};
 
-        private string[] vi_Text_UnlockAchievements2 = { "Frog Painter", "Master Frog Popper", "Quick Frog Painter", "Colorizer" };
-        private string[] en_Text_UnlockAchievements2 = { "Frog Painter", "Master Frog Popper", "Quick Frog Painter", "Colorizer" };
+        private string[] vi_Text_UnlockAchievements2 = { "Frog Painter", "Master Frog Painter", "Quick Frog Painter", "Colorizer" };
+        private string[] en_Text_UnlockAchievements2 = { "Frog Painter", "Master Frog Painter", "Quick Frog Painter", "Colorizer" };
 
         private string[] vi_Text_NhiemVu3 = { "Thu thập tổng cộng 300 tiểu hành tinh trong \"Launch the Frog\"",
             "Thu thập tổng cộng 1000 tiểu hành tinh trong \"Launch the Frog\".",
@@ -463,6 +463,7 @@ namespace TapTheFrog
             {
                 StreamResourceInfo StreamInfo = Application.GetResourceStream(new Uri(SoundFilePath, UriKind.Relative));
                 Sound = SoundEffect.FromStream(StreamInfo.Stream);
+                StreamInfo.Stream.Close();
             }
             catch (NullReferenceException)
             {
@@ -511,6 +512,7 @@ namespace TapTheFrog
             {
                 StreamResourceInfo StreamInfo = Application.GetResourceStream(new Uri(SoundFilePath2, UriKind.Relative));
                 Sound2 = SoundEffect.FromStream(StreamInfo.Stream);
+                StreamInfo.Stream.Close();
             }
             catch (NullReferenceException)
             {
@@ -2476,6 +2478,7 @@ namespace TapTheFrog
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string s = sr.ReadToEnd();
+                sr.Close();
                 if (s.Trim() != "")
                 {
                     IsolatedStorageFile dir = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
@@ -2483,6 +2486,7 @@ namespace TapTheFrog
                     StreamWriter writer = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog/scorelv" + lvcp.ToString() + ".sys", FileMode.Create, dir));
                     writer.WriteLine(s.Trim());
                     writer.Close();
+                    dir.Dispose();
                     LoadScore(lvcp);
                 }
                 else
