@@ -711,7 +711,7 @@ namespace TapTheFrog
         {
             try
             {
-                string pockey = "geoplugin_countryName";
+                string countryKey = "geoplugin_countryName";
                 StreamReader contentReader = null;
                 contentReader = new StreamReader(e.Result);
 
@@ -722,11 +722,10 @@ namespace TapTheFrog
                 // characters long, so +27 skips 6 more characters, then the rest of that line is
                 // taken and trimmed. A response without the key lands in the catch with the
                 // connection message.
-                int start = (re.IndexOf(pockey) + 27);
+                int start = (re.IndexOf(countryKey) + 27);
                 if (start < 27) throw new FormatException();
 
-                string ss = re.Substring(start).Split('\n')[0].Trim();
-                Global.Location = ss;
+                Global.Location = re.Substring(start).Split('\n')[0].Trim();
                 // The raw response is stored only once parsed. From then on, later submits go
                 // straight to GoiDiem.
                 Global.strLocation = re;
@@ -816,7 +815,7 @@ namespace TapTheFrog
             tblCancelSubmit1.IsHitTestVisible = false;
             processing2.Visibility = System.Windows.Visibility.Visible;
             string devicename = "";
-            string mybit = "1";
+            string level = "1";
             try
             {
                 devicename = Microsoft.Phone.Info.DeviceStatus.DeviceManufacturer + "-" + Microsoft.Phone.Info.DeviceStatus.DeviceName;
@@ -826,7 +825,7 @@ namespace TapTheFrog
                 webClient_I = new WebClient();
                 webClient_I.OpenReadCompleted += new OpenReadCompletedEventHandler(webClientI_OpenReadCompleted);
                 // Only the user name is escaped. The other values go into the query as they are.
-                webClient_I.OpenReadAsync(new Uri("http://scores.example/api/tapthefrog2/sendscore.php?location=" + Global.Location + "&device=" + devicename + "&userid=" + Global.imei + "&reg=" + Global.reg.ToString() + "&user=" + Uri.EscapeDataString(txtName.Text) + "&score=" + FrogTapOK.ToString() + "&type=" + mybit + "&level=" + mybit + "&d=" + DateTime.Now.Second.ToString()));
+                webClient_I.OpenReadAsync(new Uri("http://scores.example/api/tapthefrog2/sendscore.php?location=" + Global.Location + "&device=" + devicename + "&userid=" + Global.imei + "&reg=" + Global.reg.ToString() + "&user=" + Uri.EscapeDataString(txtName.Text) + "&score=" + FrogTapOK.ToString() + "&type=" + level + "&level=" + level + "&d=" + DateTime.Now.Second.ToString()));
             }
             catch
             { //loi ket noi

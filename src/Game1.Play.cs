@@ -284,46 +284,46 @@ namespace TapTheFrog
         {
             if (RandomNumber(0, 3) != 1)
             {
-                int lv = levearr[RandomNumber(0, levearr.Length)];
-                if (lv == 1)
+                int frog = levearr[RandomNumber(0, levearr.Length)];
+                if (frog == 1)
                     LoadSmile(imgEch1, _timerFrogChange1);
-                else if (lv == 2)
+                else if (frog == 2)
                     LoadSmile(imgEch2, _timerFrogChange2);
-                else if (lv == 3)
+                else if (frog == 3)
                     LoadSmile(imgEch3, _timerFrogChange3);
-                else if (lv == 4)
+                else if (frog == 4)
                     LoadSmile(imgEch4, _timerFrogChange4);
-                else if (lv == 5)
+                else if (frog == 5)
                     LoadSmile(imgEch5, _timerFrogChange5);
-                else if (lv == 6)
+                else if (frog == 6)
                     LoadSmile(imgEch6, _timerFrogChange6);
-                else if (lv == 7)
+                else if (frog == 7)
                     LoadSmile(imgEch7, _timerFrogChange7);
-                else if (lv == 8)
+                else if (frog == 8)
                     LoadSmile(imgEch8, _timerFrogChange8);
-                else if (lv == 9)
+                else if (frog == 9)
                     LoadSmile(imgEch9, _timerFrogChange9);
-                else if (lv == 10)
+                else if (frog == 10)
                     LoadSmile(imgEch10, _timerFrogChange10);
-                else if (lv == 11)
+                else if (frog == 11)
                     LoadSmile(imgEch11, _timerFrogChange11);
-                else if (lv == 12)
+                else if (frog == 12)
                     LoadSmile(imgEch12, _timerFrogChange12);
-                else if (lv == 13)
+                else if (frog == 13)
                     LoadSmile(imgEch13, _timerFrogChange13);
-                else if (lv == 14)
+                else if (frog == 14)
                     LoadSmile(imgEch14, _timerFrogChange14);
-                else if (lv == 15)
+                else if (frog == 15)
                     LoadSmile(imgEch15, _timerFrogChange15);
-                else if (lv == 16)
+                else if (frog == 16)
                     LoadSmile(imgEch16, _timerFrogChange16);
-                else if (lv == 17)
+                else if (frog == 17)
                     LoadSmile(imgEch17, _timerFrogChange17);
-                else if (lv == 18)
+                else if (frog == 18)
                     LoadSmile(imgEch18, _timerFrogChange18);
-                else if (lv == 19)
+                else if (frog == 19)
                     LoadSmile(imgEch19, _timerFrogChange19);
-                else if (lv == 20)
+                else if (frog == 20)
                     LoadSmile(imgEch20, _timerFrogChange20);
             }
         }

@@ -27,25 +27,25 @@ namespace TapTheFrog
             MyFileStorage.Dispose();
 
 
-            string[] Split = DataScore.Split('~');
+            string[] records = DataScore.Split('~');
 
 
 
-            var NewsData = new System.Collections.ObjectModel.ObservableCollection<GetListData>();
+            var scoreRows = new System.Collections.ObjectModel.ObservableCollection<GetListData>();
 
-            for (int i = 0; i < Split.Length; i++)
+            for (int i = 0; i < records.Length; i++)
             {
-                string[] Split2 = Split[i].Split('^');
+                string[] fields = records[i].Split('^');
                 try
                 {
                     // Each record is name^score^details. A record with fewer than three fields
                     // throws on the index and is skipped by the empty catch, though i still
                     // advances, so later rank numbers keep a gap.
-                    NewsData.Add(new GetListData()
+                    scoreRows.Add(new GetListData()
                     {
-                        Title = (i + 1).ToString() + ". " + Split2[0], //title
-                        Details = Split2[2], //details
-                        Score = Split2[1], //score
+                        Title = (i + 1).ToString() + ". " + fields[0], //title
+                        Details = fields[2], //details
+                        Score = fields[1], //score
                     });
                 }
                 catch
@@ -53,7 +53,7 @@ namespace TapTheFrog
                 }
             }
            
-            lbxScore.ItemsSource = NewsData;
+            lbxScore.ItemsSource = scoreRows;
             try
             {
                 lbxScore.UpdateLayout();

@@ -65,9 +65,6 @@ namespace TapTheFrog
             tblNVStar4.Text = Global.ansao1[3].ToString();
             tblNVStar5.Text = Global.ansao1[4].ToString();
 
-            string[] ThanhTich_CoinH = { "Hoàn thành màn chơi!", "Điểm:", "Điểm cao nhất:", "Thành tích:" };
-            string[] ThanhTich_Coin = { "Level Complete!", "Score:", "Best score:", "Achievements:" };
-
             if (Global.lang == "vi")
             {
                 tblSumitScore1.Text = vi_TextSubmit[0];
@@ -88,31 +85,31 @@ namespace TapTheFrog
                 tblPauseMenu4A.Text = vi_Text_Menu[3];
                 tblPauseMenu4B.Text = vi_Text_Menu[3];
 
-                tblComplete1.Text = ThanhTich_CoinH[0];
-                tblComplete2.Text = ThanhTich_CoinH[0];
-                tblTitleScore1.Text = ThanhTich_CoinH[1];
-                tblTitleScore2.Text = ThanhTich_CoinH[1];
-                tblBestScore1.Text = ThanhTich_CoinH[2];
-                tblBestScore2.Text = ThanhTich_CoinH[2];
-                tblAchievements1.Text = ThanhTich_CoinH[3];
-                tblAchievements2.Text = ThanhTich_CoinH[3];
+                tblComplete1.Text = vi_Text_Complet[0];
+                tblComplete2.Text = vi_Text_Complet[0];
+                tblTitleScore1.Text = vi_Text_Complet[1];
+                tblTitleScore2.Text = vi_Text_Complet[1];
+                tblBestScore1.Text = vi_Text_Complet[2];
+                tblBestScore2.Text = vi_Text_Complet[2];
+                tblAchievements1.Text = vi_Text_Complet[3];
+                tblAchievements2.Text = vi_Text_Complet[3];
 
                 tblNV1.Text = vi_NhiemVu;
                 tblNV2.Text = vi_NhiemVu;
 
                 string strNV1 = "", strNV2 = "";
-                int num1;
+                int remaining;
                 // Both counts check the same total, one against 100 and one against 1000. A count
                 // is left off once its target is reached.
                 if (Global.AchievementsLV1Item12 < 100)
                 {
-                    num1 = 100 - Global.AchievementsLV1Item12;
-                    strNV1 = "Còn " + num1 + ".";
+                    remaining = 100 - Global.AchievementsLV1Item12;
+                    strNV1 = "Còn " + remaining + ".";
                 }
                 if (Global.AchievementsLV1Item12 < 1000)
                 {
-                    num1 = 1000 - Global.AchievementsLV1Item12;
-                    strNV2 = "Còn " + num1 + ".";
+                    remaining = 1000 - Global.AchievementsLV1Item12;
+                    strNV2 = "Còn " + remaining + ".";
                 }
 
                 tblThanhTich1.Text = vi_Text_NhiemVu[0] + strNV1;
@@ -150,29 +147,29 @@ namespace TapTheFrog
                 tblPauseMenu4A.Text = en_Text_Menu[3];
                 tblPauseMenu4B.Text = en_Text_Menu[3];
 
-                tblComplete1.Text = ThanhTich_Coin[0];
-                tblComplete2.Text = ThanhTich_Coin[0];
-                tblTitleScore1.Text = ThanhTich_Coin[1];
-                tblTitleScore2.Text = ThanhTich_Coin[1];
-                tblBestScore1.Text = ThanhTich_Coin[2];
-                tblBestScore2.Text = ThanhTich_Coin[2];
-                tblAchievements1.Text = ThanhTich_Coin[3];
-                tblAchievements2.Text = ThanhTich_Coin[3];
+                tblComplete1.Text = en_Text_Complet[0];
+                tblComplete2.Text = en_Text_Complet[0];
+                tblTitleScore1.Text = en_Text_Complet[1];
+                tblTitleScore2.Text = en_Text_Complet[1];
+                tblBestScore1.Text = en_Text_Complet[2];
+                tblBestScore2.Text = en_Text_Complet[2];
+                tblAchievements1.Text = en_Text_Complet[3];
+                tblAchievements2.Text = en_Text_Complet[3];
 
                 tblNV1.Text = en_NhiemVu;
                 tblNV2.Text = en_NhiemVu;
 
                 string strNV1 = "", strNV2 = "";
-                int num1;
+                int remaining;
                 if (Global.AchievementsLV1Item12 < 100)
                 {
-                    num1 = 100 - Global.AchievementsLV1Item12;
-                    strNV1 = " " + num1 + " left.";
+                    remaining = 100 - Global.AchievementsLV1Item12;
+                    strNV1 = " " + remaining + " left.";
                 }
                 if (Global.AchievementsLV1Item12 < 1000)
                 {
-                    num1 = 1000 - Global.AchievementsLV1Item12;
-                    strNV2 = " " + num1 + " left.";
+                    remaining = 1000 - Global.AchievementsLV1Item12;
+                    strNV2 = " " + remaining + " left.";
                 }
                 tblThanhTich1.Text = en_Text_NhiemVu[0] + strNV1;
                 tblThanhTich2.Text = en_Text_NhiemVu[1] + strNV2;
