@@ -40,166 +40,166 @@ namespace TapTheFrog
         {
             if (RandomNumber(0, 3) != 1)
             {
-                int lv = levearr[RandomNumber(0, levearr.Length)];
+                int frog = levearr[RandomNumber(0, levearr.Length)];
 
-                if (lv == 1 && imgEch1.IsHitTestVisible == true)
+                if (frog == 1 && imgEch1.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange1.Start();
                 }
-                else if (lv == 2 && imgEch2.IsHitTestVisible == true)
+                else if (frog == 2 && imgEch2.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange2.Start();
                 }
-                else if (lv == 3 && imgEch3.IsHitTestVisible == true)
+                else if (frog == 3 && imgEch3.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange3.Start();
                 }
-                else if (lv == 4 && imgEch4.IsHitTestVisible == true)
+                else if (frog == 4 && imgEch4.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange4.Start();
                 }
-                else if (lv == 5 && imgEch5.IsHitTestVisible == true)
+                else if (frog == 5 && imgEch5.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange5.Start();
                 }
-                else if (lv == 6 && imgEch6.IsHitTestVisible == true)
+                else if (frog == 6 && imgEch6.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange6.Start();
                 }
-                else if (lv == 7 && imgEch7.IsHitTestVisible == true)
+                else if (frog == 7 && imgEch7.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange7.Start();
                 }
-                else if (lv == 8 && imgEch8.IsHitTestVisible == true)
+                else if (frog == 8 && imgEch8.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange8.Start();
                 }
-                else if (lv == 9 && imgEch9.IsHitTestVisible == true)
+                else if (frog == 9 && imgEch9.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange9.Start();
                 }
-                else if (lv == 10 && imgEch10.IsHitTestVisible == true)
+                else if (frog == 10 && imgEch10.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange10.Start();
                 }
-                else if (lv == 11 && imgEch11.IsHitTestVisible == true)
+                else if (frog == 11 && imgEch11.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange11.Start();
                 }
-                else if (lv == 12 && imgEch12.IsHitTestVisible == true)
+                else if (frog == 12 && imgEch12.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange12.Start();
                 }
-                else if (lv == 13 && imgEch13.IsHitTestVisible == true)
+                else if (frog == 13 && imgEch13.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange13.Start();
                 }
-                else if (lv == 14 && imgEch14.IsHitTestVisible == true)
+                else if (frog == 14 && imgEch14.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange14.Start();
                 }
-                else if (lv == 15 && imgEch15.IsHitTestVisible == true)
+                else if (frog == 15 && imgEch15.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange15.Start();
                 }
-                else if (lv == 16 && imgEch16.IsHitTestVisible == true)
+                else if (frog == 16 && imgEch16.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange16.Start();
                 }
-                else if (lv == 17 && imgEch17.IsHitTestVisible == true)
+                else if (frog == 17 && imgEch17.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange17.Start();
                 }
-                else if (lv == 18 && imgEch18.IsHitTestVisible == true)
+                else if (frog == 18 && imgEch18.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange18.Start();
                 }
-                else if (lv == 19 && imgEch19.IsHitTestVisible == true)
+                else if (frog == 19 && imgEch19.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange19.Start();
                 }
-                else if (lv == 20 && imgEch20.IsHitTestVisible == true)
+                else if (frog == 20 && imgEch20.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange20.Start();
                 }
-                else if (lv == 21 && imgEch21.IsHitTestVisible == true)
+                else if (frog == 21 && imgEch21.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange21.Start();
                 }
-                else if (lv == 22 && imgEch22.IsHitTestVisible == true)
+                else if (frog == 22 && imgEch22.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange22.Start();
                 }
 
-                else if (lv == 23 && imgEch23.IsHitTestVisible == true)
+                else if (frog == 23 && imgEch23.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange23.Start();
                 }
 
-                else if (lv == 24 && imgEch24.IsHitTestVisible == true)
+                else if (frog == 24 && imgEch24.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange24.Start();
                 }
-                else if (lv == 25 && imgEch25.IsHitTestVisible == true)
+                else if (frog == 25 && imgEch25.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange25.Start();
                 }
-                else if (lv == 26 && imgEch26.IsHitTestVisible == true)
+                else if (frog == 26 && imgEch26.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange26.Start();
                 }
-                else if (lv == 27 && imgEch27.IsHitTestVisible == true)
+                else if (frog == 27 && imgEch27.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange27.Start();
                 }
-                else if (lv == 28 && imgEch28.IsHitTestVisible == true)
+                else if (frog == 28 && imgEch28.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange28.Start();
                 }
-                else if (lv == 29 && imgEch29.IsHitTestVisible == true)
+                else if (frog == 29 && imgEch29.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange29.Start();
                 }
-                else if (lv == 30 && imgEch30.IsHitTestVisible == true)
+                else if (frog == 30 && imgEch30.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange30.Start();
                 }
-                else if (lv == 31 && imgEch31.IsHitTestVisible == true)
+                else if (frog == 31 && imgEch31.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange31.Start();
                 }
-                else if (lv == 32 && imgEch32.IsHitTestVisible == true)
+                else if (frog == 32 && imgEch32.IsHitTestVisible == true)
                 {
                     PlaySoundEF2("audio/ech" + RandomNumber(1, 5) + ".wav");
                     _timerFrogChange32.Start();

@@ -581,22 +581,22 @@ namespace TapTheFrog
         private void CheckAchievement()
         {
             string nv1str, nv2str;
-            int t1;
+            int remaining;
             if (Global.lang == "vi")
             {
                 nv1str = "";
                 nv2str = "";
                 if (Global.AchievementsLV2Item12 < 500)
                 {
-                    t1 = (500 - Global.AchievementsLV2Item12);
-                    nv1str = " Còn " + t1 + ".";
+                    remaining = (500 - Global.AchievementsLV2Item12);
+                    nv1str = " Còn " + remaining + ".";
 
 
                 }
                 if (Global.AchievementsLV2Item12 < 2000)
                 {
-                    t1 = (2000 - Global.AchievementsLV2Item12);
-                    nv2str = " Còn " + t1 + ".";
+                    remaining = (2000 - Global.AchievementsLV2Item12);
+                    nv2str = " Còn " + remaining + ".";
                 }
 
                 tblThanhTich1.Text = vi_Text_NhiemVu[0] + nv1str;
@@ -608,15 +608,15 @@ namespace TapTheFrog
                 nv2str = "";
                 if (Global.AchievementsLV2Item12 < 500)
                 {
-                    t1 = (500 - Global.AchievementsLV2Item12);
-                    nv1str = " " + t1 + " left.";
+                    remaining = (500 - Global.AchievementsLV2Item12);
+                    nv1str = " " + remaining + " left.";
 
 
                 }
                 if (Global.AchievementsLV2Item12 < 2000)
                 {
-                    t1 = (2000 - Global.AchievementsLV2Item12);
-                    nv2str = " " + t1 + " left.";
+                    remaining = (2000 - Global.AchievementsLV2Item12);
+                    nv2str = " " + remaining + " left.";
                 }
 
                 tblThanhTich1.Text = en_Text_NhiemVu[0] + nv1str;
@@ -851,9 +851,7 @@ namespace TapTheFrog
         /// </summary>
         private void LoadMauChoEch()
         {
-            int lenght = xam.Length;
-            int[] result = NgauNhienTrongMangKhongTrung(xam, lenght);
-            levearr = result;
+            levearr = NgauNhienTrongMangKhongTrung(xam, xam.Length);
             int k = 0;
             for (int i = 0; i < m_Somau1; i++)
             {

@@ -439,23 +439,23 @@ namespace TapTheFrog {
                     tblNV1.Text = vi_NhiemVu;
                     tblNV2.Text = vi_NhiemVu;
 
-                    string strt1 = "";
-                    string strt2 = "";
+                    string nv1str = "";
+                    string nv2str = "";
 
                     if (Global.AchievementsLV2Item12 < 500)
                     {
-                        int ii = 500 - Global.AchievementsLV2Item12;
-                        strt1 = "Còn " + ii + ".";
+                        int remaining = 500 - Global.AchievementsLV2Item12;
+                        nv1str = "Còn " + remaining + ".";
                     }
 
                     if (Global.AchievementsLV2Item12 < 2000)
                     {
-                        int ii = 2000 - Global.AchievementsLV2Item12;
-                        strt2 = "Còn " + ii + ".";
+                        int remaining = 2000 - Global.AchievementsLV2Item12;
+                        nv2str = "Còn " + remaining + ".";
                     }
 
-                    tblThanhTich1.Text = vi_Text_NhiemVu[0] + strt1;
-                    tblThanhTich2.Text = vi_Text_NhiemVu[1] + strt2;
+                    tblThanhTich1.Text = vi_Text_NhiemVu[0] + nv1str;
+                    tblThanhTich2.Text = vi_Text_NhiemVu[1] + nv2str;
                     tblThanhTich3.Text = vi_Text_NhiemVu[2];
                     tblThanhTich4.Text = vi_Text_NhiemVu[3];
 
@@ -507,23 +507,23 @@ namespace TapTheFrog {
                     tblNV1.Text = en_NhiemVu;
                     tblNV2.Text = en_NhiemVu;
 
-                    string strt1 = "";
-                    string strt2 = "";
+                    string nv1str = "";
+                    string nv2str = "";
                    
                     if (Global.AchievementsLV2Item12 < 500)
                     {
-                        int ii = 500 - Global.AchievementsLV2Item12;
-                        strt1 = " " + ii + " left.";
+                        int remaining = 500 - Global.AchievementsLV2Item12;
+                        nv1str = " " + remaining + " left.";
                     }
 
                     if (Global.AchievementsLV2Item12 < 2000)
                     {
-                        int ii = 2000 - Global.AchievementsLV2Item12;
-                        strt2 = " " + ii + " left.";
+                        int remaining = 2000 - Global.AchievementsLV2Item12;
+                        nv2str = " " + remaining + " left.";
                     }
 
-                    tblThanhTich1.Text = en_Text_NhiemVu[0] + strt1;
-                    tblThanhTich2.Text = en_Text_NhiemVu[1] + strt2;
+                    tblThanhTich1.Text = en_Text_NhiemVu[0] + nv1str;
+                    tblThanhTich2.Text = en_Text_NhiemVu[1] + nv2str;
                     tblThanhTich3.Text = en_Text_NhiemVu[2];
                     tblThanhTich4.Text = en_Text_NhiemVu[3];
 

@@ -52,11 +52,11 @@ namespace TapTheFrog
         //Kiểm tra đã hoàn thành màn chơi chưa
         private bool checkComplete()
         {
-            int firstLN = VLEch[levearr[0]];
+            int firstColor = VLEch[levearr[0]];
             bool IsComplete = true;
             for (int i = 1; i < levearr.Length; i++)
             {
-                if(VLEch[levearr[i]] != firstLN)
+                if(VLEch[levearr[i]] != firstColor)
                 {
                     IsComplete = false;
                     i = levearr.Length;
@@ -65,9 +65,9 @@ namespace TapTheFrog
             return IsComplete;
         }
 
-        private void FrogTap(int num, Image img1, Image img2)
+        private void FrogTap(int num, Image frogImage, Image bgImage)
         {
-            if (img1.Visibility == Visibility.Visible)
+            if (frogImage.Visibility == Visibility.Visible)
             {
                 if(VLEch[num] == m_Mau1)
                 {
@@ -145,8 +145,8 @@ namespace TapTheFrog
                     _timerFrogBum32.Start();
                 if (checkComplete())
                 {
-                    int frogRed = VLEch[levearr[0]];
-                    if (frogRed == m_Mau1)
+                    int finalColor = VLEch[levearr[0]];
+                    if (finalColor == m_Mau1)
                         FrogTapOK += m_Somau1;
                     else
                         FrogTapOK += m_Somau2;
@@ -271,16 +271,15 @@ namespace TapTheFrog
         {
             try
             {
-                string Tag = "geoplugin_countryName";
+                string countryKey = "geoplugin_countryName";
 
                 StreamReader s = null;
                 s = new StreamReader(e.Result);
                 string ketqua = s.ReadToEnd();
                 s.Close();
-                int start = ketqua.IndexOf(Tag) + 27;
+                int start = ketqua.IndexOf(countryKey) + 27;
                 if (start < 27) throw new FormatException();
-                string lo = ketqua.Substring(start).Split('\n')[0].Trim();
-                Global.Location = lo;
+                Global.Location = ketqua.Substring(start).Split('\n')[0].Trim();
                 Global.strLocation = ketqua;
                 GoiDiem();
             }
@@ -389,10 +388,10 @@ namespace TapTheFrog
                     IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForApplication();
                     string FileName = "scorelv2.sys";
                     isf.DeleteFile("TapTheFrog\\" + FileName);
-                    StreamWriter aquadiscs = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\" +
+                    StreamWriter writer = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\" +
                         FileName, FileMode.CreateNew, isf));
-                    aquadiscs.WriteLine(ketqua.Trim());
-                    aquadiscs.Close();
+                    writer.WriteLine(ketqua.Trim());
+                    writer.Close();
                     isf.Dispose();
                     grdSubmit.Visibility = Visibility.Collapsed;
                     CheckShowNewLevelUnLock();
@@ -472,11 +471,11 @@ namespace TapTheFrog
                 {
                     IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForApplication();
                     isf.DeleteFile("TapTheFrog\\scorelv2.sys");
-                    StreamWriter aquadiscs = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\" +
+                    StreamWriter writer = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog\\" +
                         "scorelv2.sys", FileMode.CreateNew, isf));
 
-                    aquadiscs.WriteLine(ketqua.Trim());
-                    aquadiscs.Close();
+                    writer.WriteLine(ketqua.Trim());
+                    writer.Close();
                     isf.Dispose();
                     LoadScore();
                 }
@@ -499,23 +498,23 @@ namespace TapTheFrog
         private void LoadScore()
         {
             IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForApplication();
-            StreamReader quaDiscs = null;
-            quaDiscs = new StreamReader(new IsolatedStorageFileStream("TapTheFrog\\" +
+            StreamReader reader = null;
+            reader = new StreamReader(new IsolatedStorageFileStream("TapTheFrog\\" +
                 "scorelv2.sys", FileMode.Open, isf));
-            DataScore = quaDiscs.ReadLine();
-            quaDiscs.Close();
+            DataScore = reader.ReadLine();
+            reader.Close();
             isf.Dispose();
 
             //Bỏ dữ liệu lên listbox
             string[] spilted = DataScore.Split('~');
-            ObservableCollection<GetListData> inDay = new ObservableCollection<GetListData>();
+            ObservableCollection<GetListData> scoreRows = new ObservableCollection<GetListData>();
 
             for (int i = 0; i < spilted.Length; i++)
             {
                 string[] spilted2 = spilted[i].Split('^');
                 try
                 {
-                    inDay.Add(new GetListData()
+                    scoreRows.Add(new GetListData()
                     {
                         Title = (i + 1).ToString() + ". " + spilted2[0],
                         Details = spilted2[2],
@@ -528,7 +527,7 @@ namespace TapTheFrog
                 }
             }
 
-            lbxScore.ItemsSource = inDay;
+            lbxScore.ItemsSource = scoreRows;
             try
             {
                 lbxScore.UpdateLayout();
