@@ -121,7 +121,7 @@ namespace TapTheFrog
 
         int Level = 0;
         bool dung = true;
-        bool timer1 = false;
+        bool timerAnDapAnRunning = false;
         private string DataScore="";
         int Backpage = 0;
         public Game3()
@@ -894,7 +894,7 @@ namespace TapTheFrog
                 _timerAnDapAn.Stop();
                 countAnDapAn = 0;
                 grdtam1.Visibility = Visibility.Collapsed;
-                timer1 = false;
+                timerAnDapAnRunning = false;
             }
         }
 
@@ -1001,9 +1001,6 @@ namespace TapTheFrog
             this.tblNVStar3.Text= Global.ansao3[2].ToString();
             this.tblNVStar4.Text= Global.ansao3[3].ToString();
             this.tblNVStar5.Text= Global.ansao3[4].ToString();
-
-            string[] vi_Text_Complet = { "Hoàn thành màn chơi!", "Điểm:", "Điểm cao nhất:", "Thành tích:" };
-            string[] en_Text_Complet = { "Level Complete!", "Score:", "Best score:", "Achievements:" };
 
             if (Global.lang == "vi")
             {
@@ -1350,7 +1347,7 @@ namespace TapTheFrog
             TopBottom = false;
             Level = 0;
             dung = true;
-            timer1 = false;
+            timerAnDapAnRunning = false;
             this.tblAddTime1.Text = Global.UseClock.ToString();
             this.tblAddTime2.Text = Global.UseClock.ToString();
 
@@ -1522,16 +1519,13 @@ namespace TapTheFrog
 
         private int[] ngaunhiensokhongtrung(int min, int max, int sptcanlay)
         {
-            int[] kq = new int[sptcanlay];
             int[] mang = new int[max - min];
             for (int i = 0; i < mang.Length; i++)
             {
                 mang[i] = min + i;
             }
 
-            kq = NgauNhienTrongMangKhongTrung(mang, sptcanlay);
-            
-            return kq;
+            return NgauNhienTrongMangKhongTrung(mang, sptcanlay);
         }
 
         private void ReloadLevel(bool load)
@@ -1657,11 +1651,11 @@ namespace TapTheFrog
                 tbl1.Visibility = Visibility.Collapsed;
                 tbl2.Visibility = Visibility.Collapsed;
 
-            if (timer1 == false)
+            if (timerAnDapAnRunning == false)
             {
                 grdtam1 = grd;
                 _timerAnDapAn.Start();
-                timer1 = true;
+                timerAnDapAnRunning = true;
             }
             else
             {
@@ -1951,8 +1945,7 @@ namespace TapTheFrog
                 sr.Close();
                 int start = data.IndexOf(mavung) + 27;
                 if (start < 27) throw new FormatException();
-                string diadiem = data.Substring(start).Split('\n')[0].Trim();
-                Global.Location = diadiem;
+                Global.Location = data.Substring(start).Split('\n')[0].Trim();
                 Global.strLocation = data;
                 GoiDiem();
             }
@@ -2189,11 +2182,11 @@ namespace TapTheFrog
 
             for (int i = 0; i < list.Length; i++)
             {
-                string[] slist = list[i].Split('^');
+                string[] fields = list[i].Split('^');
 
                 try
                 {
-                    sList.Add(new GetListData() { Title = (i + 1).ToString() + ". " + slist[0], Details = slist[2], Score = slist[1] });
+                    sList.Add(new GetListData() { Title = (i + 1).ToString() + ". " + fields[0], Details = fields[2], Score = fields[1] });
                 }
                 catch
                 { }

@@ -137,8 +137,6 @@ namespace TapTheFrog
             tblNVStar3.Text = Global.ansao4[2].ToString();
             tblNVStar4.Text = Global.ansao4[3].ToString();
             tblNVStar5.Text = Global.ansao4[4].ToString();
-            string[] Text_Complet = new string[4] { "Hoàn thành màn chơi!", "Điểm:", "Điểm cao nhất:", "Thành tích:" };
-            string[] en_Text_Complet = new string[4] { "Level Complete!", "Score:", "Best score:", "Achievements:" };
             if (Global.lang == "vi")
             {
                 tblSumitScore1.Text = vi_TextSubmit[0];
@@ -158,28 +156,28 @@ namespace TapTheFrog
                 tblPauseMenu3B.Text = vi_Text_Menu[2];
                 tblPauseMenu4A.Text = vi_Text_Menu[3];
                 tblPauseMenu4B.Text = vi_Text_Menu[3];
-                tblComplete1.Text = Text_Complet[0];
-                tblComplete2.Text = Text_Complet[0];
-                tblTitleScore1.Text = Text_Complet[1];
-                tblTitleScore2.Text = Text_Complet[1];
-                tblBestScore1.Text = Text_Complet[2];
-                tblBestScore2.Text = Text_Complet[2];
-                tblAchievements1.Text = Text_Complet[3];
-                tblAchievements2.Text = Text_Complet[3];
+                tblComplete1.Text = vi_Text_Complet[0];
+                tblComplete2.Text = vi_Text_Complet[0];
+                tblTitleScore1.Text = vi_Text_Complet[1];
+                tblTitleScore2.Text = vi_Text_Complet[1];
+                tblBestScore1.Text = vi_Text_Complet[2];
+                tblBestScore2.Text = vi_Text_Complet[2];
+                tblAchievements1.Text = vi_Text_Complet[3];
+                tblAchievements2.Text = vi_Text_Complet[3];
                 tblNV1.Text = vi_NhiemVu;
                 tblNV2.Text = vi_NhiemVu;
                 string left = "";
                 string left2 = "";
-                int num;
+                int remaining;
                 if (Global.AchievementsLV4Item12 < 500)
                 {
-                    num = 500 - Global.AchievementsLV4Item12;
-                    left = " Còn " + num + ".";
+                    remaining = 500 - Global.AchievementsLV4Item12;
+                    left = " Còn " + remaining + ".";
                 }
                 if (Global.AchievementsLV4Item12 < 2000)
                 {
-                    num = 2000 - Global.AchievementsLV4Item12;
-                    left2 = " Còn " + num + ".";
+                    remaining = 2000 - Global.AchievementsLV4Item12;
+                    left2 = " Còn " + remaining + ".";
                 }
                 tblThanhTich1.Text = vi_Text_NhiemVu[0] + left;
                 tblThanhTich2.Text = vi_Text_NhiemVu[1] + left2;
@@ -230,16 +228,16 @@ namespace TapTheFrog
                 tblNV2.Text = en_NhiemVu;
                 string left = "";
                 string left2 = "";
-                int num;
+                int remaining;
                 if (Global.AchievementsLV4Item12 < 500)
                 {
-                    num = 500 - Global.AchievementsLV4Item12;
-                    left = " " + num + " left.";
+                    remaining = 500 - Global.AchievementsLV4Item12;
+                    left = " " + remaining + " left.";
                 }
                 if (Global.AchievementsLV4Item12 < 2000)
                 {
-                    num = 2000 - Global.AchievementsLV4Item12;
-                    left2 = " " + num + " left.";
+                    remaining = 2000 - Global.AchievementsLV4Item12;
+                    left2 = " " + remaining + " left.";
                 }
                 tblThanhTich1.Text = en_Text_NhiemVu[0] + left;
                 tblThanhTich2.Text = en_Text_NhiemVu[1] + left2;
@@ -454,16 +452,16 @@ namespace TapTheFrog
             {
                 string left = "";
                 string left2 = "";
-                int num;
+                int remaining;
                 if (Global.AchievementsLV4Item12 < 500)
                 {
-                    num = 500 - Global.AchievementsLV4Item12;
-                    left = " Còn " + num + ".";
+                    remaining = 500 - Global.AchievementsLV4Item12;
+                    left = " Còn " + remaining + ".";
                 }
                 if (Global.AchievementsLV4Item12 < 2000)
                 {
-                    num = 2000 - Global.AchievementsLV4Item12;
-                    left2 = " Còn " + num + ".";
+                    remaining = 2000 - Global.AchievementsLV4Item12;
+                    left2 = " Còn " + remaining + ".";
                 }
                 tblThanhTich1.Text = vi_Text_NhiemVu[0] + left;
                 tblThanhTich2.Text = vi_Text_NhiemVu[1] + left2;
@@ -472,16 +470,16 @@ namespace TapTheFrog
             {
                 string left = "";
                 string left2 = "";
-                int num;
+                int remaining;
                 if (Global.AchievementsLV4Item12 < 500)
                 {
-                    num = 500 - Global.AchievementsLV4Item12;
-                    left = " " + num + " left.";
+                    remaining = 500 - Global.AchievementsLV4Item12;
+                    left = " " + remaining + " left.";
                 }
                 if (Global.AchievementsLV4Item12 < 2000)
                 {
-                    num = 2000 - Global.AchievementsLV4Item12;
-                    left2 = " " + num + " left.";
+                    remaining = 2000 - Global.AchievementsLV4Item12;
+                    left2 = " " + remaining + " left.";
                 }
                 tblThanhTich1.Text = en_Text_NhiemVu[0] + left;
                 tblThanhTich2.Text = en_Text_NhiemVu[1] + left2;
@@ -792,11 +790,9 @@ namespace TapTheFrog
         #region Kiem Tra
         private int[] ngaunhiensokhongtrung(int min, int max, int sptcanlay)
         {
-            int[] a = new int[sptcanlay];
             int[] mang = new int[max - min];
             for (int i = 0; i < mang.Length; i++) mang[i] = min + i;
-            a = NgauNhienTrongMangKhongTrung(mang, sptcanlay);
-            return a;
+            return NgauNhienTrongMangKhongTrung(mang, sptcanlay);
         }
         private int[] SapXepMangTangDan(int[] mang)
         {
@@ -1303,7 +1299,7 @@ namespace TapTheFrog
             grdPause.Visibility = Visibility.Visible;
             this._timerGame.Stop();
         }
-        private void Quay1(Storyboard MyStory, Image grd)
+        private void Quay1(Storyboard MyStory, Image img)
         {
             #region quay
             try
@@ -1323,14 +1319,14 @@ namespace TapTheFrog
                 MyDoubleAnimation.From = 0;
                 MyDoubleAnimation.To = 360000 * 10;
                 #endregion
-                grd.RenderTransform = rt;
-                grd.RenderTransformOrigin = new Point(0.5, 0.5);
+                img.RenderTransform = rt;
+                img.RenderTransformOrigin = new Point(0.5, 0.5);
                 MyStory.Begin();
             }
             catch { MyStory.Resume(); }
             #endregion
         }
-        private void Quay2(Storyboard MyStory, Image grd)
+        private void Quay2(Storyboard MyStory, Image img)
         {
             #region quay
             try
@@ -1350,8 +1346,8 @@ namespace TapTheFrog
                 MyDoubleAnimation.From = 0;
                 MyDoubleAnimation.To = 360000*-10;
                 #endregion
-                grd.RenderTransform = rt;
-                grd.RenderTransformOrigin = new Point(0.5, 0.5);
+                img.RenderTransform = rt;
+                img.RenderTransformOrigin = new Point(0.5, 0.5);
                 MyStory.Begin();
             }
             catch { MyStory.Resume(); }
@@ -1701,15 +1697,14 @@ namespace TapTheFrog
             try
             {
 
-                String sctr = "geoplugin_countryName";
+                String countryKey = "geoplugin_countryName";
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 String str = sr.ReadToEnd();
                 sr.Close();
-                int Pos = str.IndexOf(sctr) + 27;
+                int Pos = str.IndexOf(countryKey) + 27;
                 if (Pos < 27) throw new FormatException();
-                string sb = str.Substring(Pos).Split('\n')[0].Trim();
-                Global.Location = sb;
+                Global.Location = str.Substring(Pos).Split('\n')[0].Trim();
                 Global.strLocation = str;
                 this.GoiDiem();
             }
@@ -1776,13 +1771,13 @@ namespace TapTheFrog
             tblCancelSubmit1.IsHitTestVisible = false;
             processing2.Visibility = System.Windows.Visibility.Visible;
             string device = "";
-            string Platform = "4";
+            string level = "4";
             try
             {
                 device = DeviceStatus.DeviceManufacturer + "-" + DeviceStatus.DeviceName;
                 WebClient webClientI = new WebClient();
                 webClientI.OpenReadCompleted += new OpenReadCompletedEventHandler(webClientI_OpenReadCompleted);
-                webClientI.OpenReadAsync(new Uri("http://scores.example/api/tapthefrog2/sendscore.php?location=" + Global.Location + "&device=" + device + "&userid=" + Global.imei + "&reg=" + Global.reg.ToString() + "&user=" + Uri.EscapeDataString(txtName.Text) + "&score=" + this.FrogTapOK.ToString() + "&type=" + Platform + "&level=" + Platform + "&d=" + DateTime.Now.Second.ToString(), UriKind.Absolute));
+                webClientI.OpenReadAsync(new Uri("http://scores.example/api/tapthefrog2/sendscore.php?location=" + Global.Location + "&device=" + device + "&userid=" + Global.imei + "&reg=" + Global.reg.ToString() + "&user=" + Uri.EscapeDataString(txtName.Text) + "&score=" + this.FrogTapOK.ToString() + "&type=" + level + "&level=" + level + "&d=" + DateTime.Now.Second.ToString(), UriKind.Absolute));
 
             }
             catch
@@ -1929,10 +1924,10 @@ namespace TapTheFrog
 
             ObservableCollection<GetListData> GetDataList = new ObservableCollection<GetListData>();
             int stt = 0;
-            foreach (var DataList in DataScore.Split('~'))
+            foreach (var row in DataScore.Split('~'))
             {
                 stt++;
-                String[] tachchuoi = DataList.Split('^');
+                String[] tachchuoi = row.Split('^');
                 try
                 {
                     GetDataList.Add(new GetListData()
