@@ -879,10 +879,10 @@ namespace TapTheFrog
 
         private void BuyUseClock()
         {
-            String vi_hientrang = "You no longer bonus time to use!";
+            String message = "You no longer bonus time to use!";
             if (Global.lang == "vi")
-                vi_hientrang = "Bạn không còn thời gian cộng thêm để dùng!";
-            MessageBox.Show(vi_hientrang);
+                message = "Bạn không còn thời gian cộng thêm để dùng!";
+            MessageBox.Show(message);
         }
 
         /// <summary>
@@ -1202,12 +1202,10 @@ namespace TapTheFrog
         /// </summary>
         int[] ngaunhiensokhongtrung(int min, int max, int sptcanlay)
         {
-            int[] mangketqua = new int[sptcanlay];
             int[] mangtam = new int[max - min];
             for (int i = 0; i < mangtam.Length; i++)
                 mangtam[i] = min + i;
-            mangketqua = NgauNhienTrongMangKhongTrung(mangtam, sptcanlay);
-            return mangketqua;
+            return NgauNhienTrongMangKhongTrung(mangtam, sptcanlay);
         }
 
         /// <summary>
@@ -1431,13 +1429,13 @@ namespace TapTheFrog
             // against the new log even while the frog is still moving.
             if (vitriEch != vt)
             {
-                int[] arVT = ar_vt(vitriEch);
-                int[] arvt = ar_vt(vt);
+                int[] frogPos = ar_vt(vitriEch);
+                int[] tapPos = ar_vt(vt);
                 // The eight offsets are checked in a fixed order. Because the target is compared
                 // exactly, at most one offset can match.
                 for (int i = 0; i < ar_x.Length; i++)
                 {
-                    if (((arVT[0] + ar_x[i]) == arvt[0]) && ((arVT[1] + ar_y[i]) == arvt[1]))
+                    if (((frogPos[0] + ar_x[i]) == tapPos[0]) && ((frogPos[1] + ar_y[i]) == tapPos[1]))
                     {
                         vitriEch = vt;
                         return i + 1;
@@ -2110,18 +2108,17 @@ namespace TapTheFrog
                 int SearchTAGNumber = rowdata.IndexOf(searchTAG) + searchTAG.Length + 6;
                 if (SearchTAGNumber < searchTAG.Length + 6) throw new FormatException();
                 String strBoThua = rowdata.Substring(SearchTAGNumber).Split('\n')[0];
-                String strBoThuaTrim = strBoThua.Trim();
-                Global.Location = strBoThuaTrim;
+                Global.Location = strBoThua.Trim();
                 Global.strLocation = rowdata;
                 GoiDiem(); // Update OK Send Server Score
             }
             catch
             {
                 tblSubmitBtn1.IsHitTestVisible = true;
-                String vi_hientrang = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
+                String message = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
                 if (Global.lang == "vi")
-                    vi_hientrang = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
-                MessageBox.Show(vi_hientrang);
+                    message = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
+                MessageBox.Show(message);
             }
         }
 
@@ -2144,10 +2141,10 @@ namespace TapTheFrog
             }
             else
             {
-                String vi_hientrang = "Please enter your name!";
+                String message = "Please enter your name!";
                 if (Global.lang == "vi")
-                    vi_hientrang = "Vui lòng nhập vào tên của bạn!";
-                MessageBox.Show(vi_hientrang);
+                    message = "Vui lòng nhập vào tên của bạn!";
+                MessageBox.Show(message);
             }
         }
 
@@ -2244,18 +2241,18 @@ namespace TapTheFrog
                 }
                 else
                 {
-                    String vi_hientrang = "Fail to get data from server!";
+                    String message = "Fail to get data from server!";
                     if (Global.lang == "vi")
-                        vi_hientrang = "Lỗi kết nối dữ liệu từ máy chủ!";
-                    MessageBox.Show(vi_hientrang);
+                        message = "Lỗi kết nối dữ liệu từ máy chủ!";
+                    MessageBox.Show(message);
                 }
             }
             catch
             {
-                String vi_hientrang = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
+                String message = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
                 if (Global.lang == "vi")
-                    vi_hientrang = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
-                MessageBox.Show(vi_hientrang);
+                    message = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
+                MessageBox.Show(message);
             }
         }
 
@@ -2328,18 +2325,18 @@ namespace TapTheFrog
                 }
                 else
                 {
-                    String vi_hientrang = "Fail to get data from server!";
+                    String message = "Fail to get data from server!";
                     if (Global.lang == "vi")
-                        vi_hientrang = "Lỗi kết nối dữ liệu từ máy chủ!";
-                    MessageBox.Show(vi_hientrang);
+                        message = "Lỗi kết nối dữ liệu từ máy chủ!";
+                    MessageBox.Show(message);
                 }
             }
             catch
             {
-                String vi_hientrang = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
+                String message = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
                 if (Global.lang == "vi")
-                    vi_hientrang = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
-                MessageBox.Show(vi_hientrang);
+                    message = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
+                MessageBox.Show(message);
             }
         }
 
@@ -2364,8 +2361,7 @@ namespace TapTheFrog
             var listdata = new ObservableCollection<GetListData>();
             for (int i = 0; i < dataArray.Length; i++)
             {
-                string dataRow = dataArray[i];
-                string[] rowdata = dataRow.Split(new Char[] { '^' });
+                string[] rowdata = dataArray[i].Split(new Char[] { '^' });
                 try
                 {
                     listdata.Add(new GetListData()

@@ -450,13 +450,13 @@ namespace TapTheFrog
         protected override void OnBackKeyPress(System.ComponentModel.CancelEventArgs e)
         {
             string message = "Are you sure you want to leave the current game?";
-            string kind = "Return to menu";
+            string caption = "Return to menu";
             if(Global.lang=="vi")
             {
                 message = "Bạn có chắc chắn bạn muốn rời bỏ trò chơi hiện tại?";
-                kind = "Quay lại";
+                caption = "Quay lại";
             }
-            MessageBoxResult messageBoxResult = MessageBox.Show(message, kind, MessageBoxButton.OKCancel);
+            MessageBoxResult messageBoxResult = MessageBox.Show(message, caption, MessageBoxButton.OKCancel);
             if (messageBoxResult == MessageBoxResult.Cancel)
             {
                 e.Cancel = true;
@@ -635,7 +635,7 @@ namespace TapTheFrog
             }
         }
         double khoangcach = 2.5;
-        double s = 3.5;
+        double gapSteps = 3.5;
         bool GameBegin = false;
         /// <summary>
         /// Each call builds a new Random seeded from the clock. The 30 ms sleep spaces the seeds
@@ -763,12 +763,12 @@ namespace TapTheFrog
                 _timerGame.Start();
             }
             PlaySoundEF2("audio/sumo_" + RandomNumber(1,5) + ".wav");
-            // s is 3.5, so while TapFrogA + TapFrogB is 2.5 or less, a tap only moves the tapping
+            // gapSteps is 3.5, so while TapFrogA + TapFrogB is 2.5 or less, a tap only moves the tapping
             // frog forward. For example, A=1 and B=1 gives 3.5-2=1.5, which is free movement. Once
             // the sum reaches 3 (3.5-3=0.5), every tap pushes both frogs. Pushing adds 1 to one
             // score and takes 1 from the other, so the sum stays at 3 and pushing continues for
             // the rest of the round.
-            if (s - (TapFrogA + TapFrogB) >= 1)
+            if (gapSteps - (TapFrogA + TapFrogB) >= 1)
             {
                 TapFrogA++;
                 // Each step moves the grid by 10 * khoangcach = 25 px. Left and Right change by
@@ -807,7 +807,7 @@ namespace TapTheFrog
             PlaySoundEF2("audio/sumo_" + RandomNumber(1, 5) + ".wav");
             // This mirrors the red frog handler, with the direction reversed: blue moves left (-25
             // px) and pushes red left.
-            if (s - (TapFrogA + TapFrogB) >= 1)
+            if (gapSteps - (TapFrogA + TapFrogB) >= 1)
             {
                 TapFrogB++;
                 grdSumo2.Margin = new Thickness(grdSumo2.Margin.Left - 10 * khoangcach, grdSumo2.Margin.Top, grdSumo2.Margin.Right + 10 * khoangcach, grdSumo2.Margin.Bottom);
@@ -865,16 +865,16 @@ namespace TapTheFrog
             try
             {
                 MyStory.Pause();
-                Duration LT = new Duration(TimeSpan.FromSeconds(1));
-                MyStory.Duration = LT;
-                DoubleAnimation Length = new DoubleAnimation();
-                Length.Duration = LT;
-                MyStory.Children.Add(Length);
+                Duration duration = new Duration(TimeSpan.FromSeconds(1));
+                MyStory.Duration = duration;
+                DoubleAnimation angleAnimation = new DoubleAnimation();
+                angleAnimation.Duration = duration;
+                MyStory.Children.Add(angleAnimation);
                 RotateTransform rot = new RotateTransform();
-                Storyboard.SetTarget(Length, rot);
-                Storyboard.SetTargetProperty(Length, new PropertyPath("Angle"));
-                Length.From = 0;
-                Length.To = 90;
+                Storyboard.SetTarget(angleAnimation, rot);
+                Storyboard.SetTargetProperty(angleAnimation, new PropertyPath("Angle"));
+                angleAnimation.From = 0;
+                angleAnimation.To = 90;
                 grd.RenderTransform = rot;
                 grd.RenderTransformOrigin = new Point(0.5, 0.5);
                 MyStory.Begin();
@@ -894,16 +894,16 @@ namespace TapTheFrog
             try
             {
                 MyStory.Pause();
-                Duration LT = new Duration(TimeSpan.FromSeconds(1));
-                MyStory.Duration = LT;
-                DoubleAnimation Length = new DoubleAnimation();
-                Length.Duration = LT;
-                MyStory.Children.Add(Length);
+                Duration duration = new Duration(TimeSpan.FromSeconds(1));
+                MyStory.Duration = duration;
+                DoubleAnimation angleAnimation = new DoubleAnimation();
+                angleAnimation.Duration = duration;
+                MyStory.Children.Add(angleAnimation);
                 RotateTransform rot = new RotateTransform();
-                Storyboard.SetTarget(Length, rot);
-                Storyboard.SetTargetProperty(Length, new PropertyPath("Angle"));
-                Length.From = 0;
-                Length.To = -90;
+                Storyboard.SetTarget(angleAnimation, rot);
+                Storyboard.SetTargetProperty(angleAnimation, new PropertyPath("Angle"));
+                angleAnimation.From = 0;
+                angleAnimation.To = -90;
                 grd.RenderTransform = rot;
                 grd.RenderTransformOrigin = new Point(0.5, 0.5);
                 MyStory.Begin();
