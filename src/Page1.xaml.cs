@@ -51,7 +51,7 @@ namespace TapTheFrog
         private string Keycode = "";
 
         private int countFlag = 0;
-        private int cld = 0;
+        private int loadingTicks = 0;
         private int countloading = -10;
         private int MaxeysQueen = 1;
         private int countQueen = 0;
@@ -146,7 +146,7 @@ namespace TapTheFrog
 
         private string[] vi_Quit = { "Ribbit! Bạn có chắc chắn muốn thoát trò chơi?", "Có", "Không" };
         private string[] en_Quit = { "Ribbit! Are you sure you want to quit the game?", "Yes", "No" };
-        private int lvcp = 1;
+        private int scoreLevel = 1;
         private string DataScore = "";
 
 
@@ -300,7 +300,7 @@ namespace TapTheFrog
         // Loading ==================================================
         private void _timerLoading_Tick(object sender, EventArgs e)
         {
-            cld++; countloading++;
+            loadingTicks++; countloading++;
             if ((countloading > 0) && (countloading < 10))
             {
                 imgLoading.Source = new BitmapImage(new Uri("/TapTheFrog;component/Images/l" + countloading + ".png", UriKind.Relative));
@@ -310,9 +310,9 @@ namespace TapTheFrog
                 countloading = 1;
                 imgLoading.Source = new BitmapImage(new Uri("/TapTheFrog;component/Images/l1.png", UriKind.Relative));
             }
-            if (cld >= 30)
+            if (loadingTicks >= 30)
             {
-                cld = 0;
+                loadingTicks = 0;
                 countloading=-10;
                 _timerLoading.Stop();
                 grdLoading.Visibility = Visibility.Collapsed;
@@ -953,8 +953,7 @@ namespace TapTheFrog
                 string message = "Zune is currently playing music.\nTap The Frog needs to stop Zune to play sound.\nPlease click Ok to continue and disable sound in game";
                 if(Global.lang=="vi")
                     message = "Zune thì đang phát nhạc.\nTap The Frog cần dừng Zune để phát âm thanh.\nVui lòng click Ok để tiếp tục và vô hiệu hóa âm thanh trong trò chơi"; 
-                string messageBoxText = string.Format(message);
-                MessageBoxResult result = MessageBox.Show(messageBoxText);
+                MessageBox.Show(string.Format(message));
                 try
                 {
                     ambienceInstanceEF.Stop();
@@ -1093,15 +1092,14 @@ namespace TapTheFrog
         {
             try
             {
-                string tempLocation = "geoplugin_countryName";
+                string countryKey = "geoplugin_countryName";
                 StreamReader sr = null;
                 sr = new StreamReader(e.Result);
                 string s = sr.ReadToEnd();
                 sr.Close();
-                int i = s.IndexOf(tempLocation) + 27;
+                int i = s.IndexOf(countryKey) + 27;
                 if (i < 27) throw new FormatException();
-                string strCity = s.Substring(i).Split('\n')[0].Trim();
-                Global.Location = strCity;
+                Global.Location = s.Substring(i).Split('\n')[0].Trim();
                 Global.strLocation = s;
             }
             catch
@@ -2468,7 +2466,7 @@ namespace TapTheFrog
             WebClient webClientGetScores = new WebClient();
             webClientGetScores.OpenReadCompleted += new OpenReadCompletedEventHandler(webClient_OpenReadCompleted);
             webClientGetScores.OpenReadAsync(new Uri("http://frogstudio.example/api/tapthefrog2/getscore.php?type=" + lv.ToString() + "&timeget=" + DateTime.Now.Second.ToString(), UriKind.Absolute));
-            lvcp = lv;
+            scoreLevel = lv;
         }
         private void webClient_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e)
         {
@@ -2482,25 +2480,25 @@ namespace TapTheFrog
                 if (s.Trim() != "")
                 {
                     IsolatedStorageFile dir = System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication();
-                    dir.DeleteFile("TapTheFrog/scorelv" + lvcp.ToString() + ".sys");
-                    StreamWriter writer = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog/scorelv" + lvcp.ToString() + ".sys", FileMode.Create, dir));
+                    dir.DeleteFile("TapTheFrog/scorelv" + scoreLevel.ToString() + ".sys");
+                    StreamWriter writer = new StreamWriter(new IsolatedStorageFileStream("TapTheFrog/scorelv" + scoreLevel.ToString() + ".sys", FileMode.Create, dir));
                     writer.WriteLine(s.Trim());
                     writer.Close();
                     dir.Dispose();
-                    LoadScore(lvcp);
+                    LoadScore(scoreLevel);
                 }
                 else
                 {
-                    string s2 = "Fail to get data from server!";
-                    if (Global.lang == "vi") s2 = "Lỗi kết nối dữ liệu từ máy chủ!";
-                    MessageBox.Show(s2);
+                    string message = "Fail to get data from server!";
+                    if (Global.lang == "vi") message = "Lỗi kết nối dữ liệu từ máy chủ!";
+                    MessageBox.Show(message);
                 }
             }
             catch
             {
-                string s2 = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
-                if (Global.lang == "vi") s2 = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
-                MessageBox.Show(s2);
+                string message = "Error connecting to server. May be the system is maintenance or connection problems on your network.";
+                if (Global.lang == "vi") message = "Lỗi kết nối đến máy chủ. Có thể hệ thống đang bảo trì hoặc có vấn đề về kết nối mạng trên máy bạn.";
+                MessageBox.Show(message);
             }
         }
 
@@ -2515,14 +2513,14 @@ namespace TapTheFrog
             reader.Close();
             IsoStorage.Dispose();
 
-            string[] news = DataScore.Split('~');
+            string[] rows = DataScore.Split('~');
             ObservableCollection<GetListData> items = new ObservableCollection<GetListData>();
-            for (int i = 0; i < news.Length; i++)
+            for (int i = 0; i < rows.Length; i++)
             {
-                string[] datas = news[i].Split('^');
+                string[] fields = rows[i].Split('^');
                 try
                 {
-                    items.Add(new GetListData() { Title = (i+1).ToString() + ". " + datas[0], Details = datas[2], Score = datas[1] });
+                    items.Add(new GetListData() { Title = (i+1).ToString() + ". " + fields[0], Details = fields[2], Score = fields[1] });
                 }
                 catch
                 {
